@@ -1,0 +1,682 @@
+using System;
+using System.Windows.Forms;
+
+namespace IDA4Us
+{
+	/// <summary>
+	/// Summary description for IDA4U.
+	/// </summary>
+	/// 
+	public partial class IDA4U : System.Windows.Forms.UserControl
+	{
+		private void BtnAutoCaliB_Click(System.Object sender, System.EventArgs e)
+		{
+			short i;
+			short j = 0;
+			short k = 0;
+			short u = 0;
+			// Entries 0-7 are positive settings for gains 0-7, halving from one gain to the next.
+			// Entries 8-15 mirror them with negative sign, so entry i+8 uses the same gain as
+			// entry i.
+			double[] uSetted = new double[16] { 3.6000, 1.8000, 0.9000, 0.4500, 0.2250, 0.1125, 0.0565, 0.0285, -3.6000, -1.8000, -0.9000, -0.4500, -0.2250, -0.1125, -0.0565, -0.0285 };
+			// Same layout as uSetted, in amperes. Entry 0 is 36 µA.
+			double[] iSetted = new double[16] { 3.6e-05, 1.8e-05, 9e-06, 4.5e-06, 2.25e-06, 1.125e-06, 5.65e-07, 2.85e-07, -3.6e-05, -1.8e-05, -9e-06, -4.5e-06, -2.25e-06, -1.125e-06, -5.65e-07, -2.85e-07 };
+			// One limit per setting, passed with it to SetOutputAndLimit.
+			double[] uLimit = new double[16] { 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 };
+			double[] iLimit = new double[16] { 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4 };
+			byte ori_GainA = 0;
+			byte ori_GainB = 0;
+			double dblSaveData;
+			int[] intOri0V = new int[8];
+			int[] intOri0C = new int[8];
+			float[] fltOriPosiV = new float[8];
+			float[] fltOriNegaV = new float[8];
+			float[] fltOriPosiC = new float[8];
+			float[] fltOriNegaC = new float[8];
+			short ori_TriggerMode = 1;
+			double[] lngSaveData = new double[100];
+
+			try
+			{
+				// Refuses to calibrate while acquisition is running, since the run changes gain,
+				// trigger mode and signal settings.
+				if (BlnBusy)
+				{
+					if ((ShrLanguage == 0))
+					{
+						MessageBox.Show("正在采集中，请结束后再重试！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					}
+					else
+					{
+						MessageBox.Show("Collecting, please try again after the end!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					}
+
+					return;
+				}
+
+				// Without a connected source meter the run ends quietly with no message.
+				if (!k2400.ConnectStatus) return;
+				if ((ShrLanguage == 0))
+				{
+					MessageBox.Show("请连接到通道B后，点击确定。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
+				else
+				{
+					MessageBox.Show("Please connect to channel B and click OK.", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
+
+				// The button stays disabled for the whole run because DoEvents would otherwise let
+				// a second click start a nested calibration. Every exit path re-enables it.
+				BtnAutoCaliB.Enabled = false;
+				// This is the run flag polled before each pass and each reading. Both stop buttons
+				// clear it.
+				BlnCurrCali = true;
+
+				// j, k, u and the ori_ values hold the settings this run changes. Every exit hands
+				// them to RestoreParam.
+				j = ShrSignalOutput;
+				k = ShrSignalInput[Convert.ToInt32(1)];
+				// Index 7+8 is the only gain entry the run rewrites. Both it and 6+8 are saved so
+				// RestoreParam can put them back.
+				ori_GainA = BytGainList[Convert.ToInt32(6 + 8)];
+				ori_GainB = BytGainList[Convert.ToInt32(7 + 8)];
+				u = ShrDisplayMode;
+				ori_TriggerMode = ShrTriggerMode;
+
+
+				ShrDisplayMode = 0;
+				ShrSignalOutput = 15;
+				ShrTriggerMode = 1;
+				BytGainList[Convert.ToInt32(7 + 8)] = 0;
+
+				//首先保存采集卡B通道原始参数
+				for (i = 0; i < 8; i++)
+				{
+					// Each gain's offsets are set to 0 and its slopes to 1 before any measurement,
+					// so the new values are measured against these. The originals are kept for
+					// restoring after a stop or error.
+					intOri0V[Convert.ToInt32(i)] = IntBGainVolt0Posi[Convert.ToInt32(i)];
+					IntBGainVolt0Posi[Convert.ToInt32(i)] = 0;
+					TxtBGainVolt0Posi[Convert.ToInt32(i)].Text = "0";
+
+					intOri0C[Convert.ToInt32(i)] = IntBGainCurr0Posi[Convert.ToInt32(i)];
+					IntBGainCurr0Posi[Convert.ToInt32(i)] = 0;
+					TxtBGainCurr0Posi[Convert.ToInt32(i)].Text = "0";
+
+					fltOriPosiV[Convert.ToInt32(i)] = FlaBPosiVoltSlope[Convert.ToInt32(i)];
+					fltOriNegaV[Convert.ToInt32(i)] = FlaBNegaVoltSlope[Convert.ToInt32(i)];
+					fltOriPosiC[Convert.ToInt32(i)] = FlaBPosiCurrSlope[Convert.ToInt32(i)];
+					fltOriNegaC[Convert.ToInt32(i)] = FlaBNegaCurrSlope[Convert.ToInt32(i)];
+
+					TxtBPosiVoltSlope[Convert.ToInt32(i)].Text = "1";
+					TxtBNegaVoltSlope[Convert.ToInt32(i)].Text = "1";
+					TxtBPosiCurrSlope[Convert.ToInt32(i)].Text = "1";
+					TxtBNegaCurrSlope[Convert.ToInt32(i)].Text = "1";
+
+					FlaBPosiVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle(1);
+					FlaBNegaVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle(1);
+					FlaBPosiCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle(1);
+					FlaBNegaCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle(1);
+				}
+
+				//连接B通道，计算0V和0A位置
+
+				for (i = 0; i < 16; i++)
+				{
+					// Passes 0-7 measure the 0 V offset of each gain in voltage mode. Passes 8-15
+					// measure the 0 A offset in current mode, with the source set to 0.
+					if (i < 8)
+					{
+						k2400.SetSignalSource(((short)0));
+						k2400.SetOutputAndLimit(0, 1);
+						k2400.OutputControl(true);
+						ShrSignalInput[Convert.ToInt32(0)] = 0;
+						BytGainList[Convert.ToInt32(7 + 8)] = Convert.ToByte(i);
+					}
+					else if (i >= 8)
+					{
+						k2400.SetSignalSource(((short)1));
+						k2400.SetOutputAndLimit(0, 1);
+						k2400.OutputControl(true);
+						ShrSignalInput[Convert.ToInt32(0)] = 1;
+						BytGainList[Convert.ToInt32(7 + 8)] = Convert.ToByte(i - 8);
+					}
+
+					// The stop flag is checked before sampling so a stop between passes ends the
+					// run at once.
+					if (BlnCurrCali == false)
+					{
+						StopSample();
+						// The last argument is true on every stop and error path and false only
+						// after a full run.
+						RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", true);
+						k2400.OutputControl(false);
+						BtnAutoCaliB.Enabled = true;
+						return;
+					}
+
+					// Parameters are downloaded after the gain and input are chosen and before
+					// sampling starts, so each pass samples with its own gain.
+					DownParam();
+					DownParam();
+
+					StartSample();
+					if ((i < 8))
+					{
+						if (ShrLanguage == 0)
+						{
+							LblBInfo.Text = "开始计算电压模式下，" + LblBGain[Convert.ToInt32(i)].Text + "的0V位置";
+						}
+						else
+						{
+							LblBInfo.Text = "Start calculating the 0V position of " + LblBGain[Convert.ToInt32(i)].Text + " in voltage mode";
+						}
+
+						// StrInfo always gets both texts, Chinese at 2 and English at 3, whatever
+						// the current language.
+						StrInfo[Convert.ToInt32(2)] = "开始计算电压模式下，" + LblBGain[Convert.ToInt32(i)].Text + "的0V位置";
+						StrInfo[Convert.ToInt32(3)] = "Start calculating the 0V position of " + LblBGain[Convert.ToInt32(i)].Text + " in voltage mode";
+					}
+					else
+					{
+						if (ShrLanguage == 0)
+						{
+							LblBInfo.Text = "开始计算电流模式下，" + LblBGain[Convert.ToInt32(i - 8)].Text + "的0A位置";
+						}
+						else
+						{
+							LblBInfo.Text = "Start calculating the 0A position of " + LblBGain[Convert.ToInt32(i - 8)].Text + " in current mode";
+						}
+
+						StrInfo[Convert.ToInt32(2)] = "开始计算电流模式下，" + LblBGain[Convert.ToInt32(i - 8)].Text + "的0A位置";
+						StrInfo[Convert.ToInt32(3)] = "Start calculating the 0A position of " + LblBGain[Convert.ToInt32(i - 8)].Text + " in current mode";
+					}
+
+					dblSaveData = 0;
+					for (short n = 0; n < 50; n++)
+					{
+						if (BlnCurrCali == false)
+						{
+							StopSample();
+							RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", true);
+							k2400.OutputControl(false);
+							BtnAutoCaliB.Enabled = true;
+							return;
+						}
+
+						ReadOneData(ref lngSaveData[Convert.ToInt32(n)]);
+						dblSaveData += lngSaveData[Convert.ToInt32(n)];
+						// Pumps the message loop so a Stop click can clear BlnCurrCali between
+						// readings. The flag is checked again before the next read.
+						Application.DoEvents();
+					}
+
+					// Average of 50 readings.
+					dblSaveData /= 50;
+					if ((i <= 7))
+					{
+						// Convert.ToInt32 rounds halves to even. Example: 12.5 becomes 12 and 13.5
+						// becomes 14.
+						IntBGainVolt0Posi[Convert.ToInt32(i)] = Convert.ToInt32(dblSaveData);
+						TxtBGainVolt0Posi[Convert.ToInt32(i)].Text = IntBGainVolt0Posi[Convert.ToInt32(i)].ToString();
+					}
+					else
+					{
+						IntBGainCurr0Posi[Convert.ToInt32(i - 8)] = Convert.ToInt32(dblSaveData);
+						TxtBGainCurr0Posi[Convert.ToInt32(i - 8)].Text = IntBGainCurr0Posi[Convert.ToInt32(i - 8)].ToString();
+					}
+				}
+
+				//计算电压正负输出斜率
+
+				for (i = 0; i < 16; i++)
+				{
+					// Every slope pass sources voltage and reads in voltage mode. The offsets
+					// measured above must already be set, because each slope subtracts them.
+					k2400.SetSignalSource(((short)0));
+					k2400.SetOutputAndLimit(uSetted[Convert.ToInt32(i)], uLimit[Convert.ToInt32(i)]);
+					k2400.OutputControl(true);
+					ShrSignalInput[Convert.ToInt32(0)] = 0;
+
+					if ((i < 8))
+					{
+						BytGainList[Convert.ToInt32(7 + 8)] = Convert.ToByte(i);
+
+						if (ShrLanguage == 0)
+						{
+							LblBInfo.Text = "开始计算" + LblBGain[Convert.ToInt32(i)].Text + "正电压斜率";
+						}
+						else
+						{
+							LblBInfo.Text = "Start calculating the positive voltage slope of " + LblBGain[Convert.ToInt32(i)].Text;
+						}
+						StrInfo[Convert.ToInt32(2)] = "开始计算" + LblBGain[Convert.ToInt32(i)].Text + "正电压斜率";
+						StrInfo[Convert.ToInt32(3)] = "Start calculating the positive voltage slope of " + LblBGain[Convert.ToInt32(i)].Text;
+					}
+					else
+					{
+						BytGainList[Convert.ToInt32(7 + 8)] = Convert.ToByte(i - 8);
+
+						if (ShrLanguage == 0)
+						{
+							LblBInfo.Text = "开始计算" + LblBGain[Convert.ToInt32(i - 8)].Text + "负电压斜率";
+						}
+						else
+						{
+							LblBInfo.Text = "Start calculating the negative voltage slope of " + LblBGain[Convert.ToInt32(i - 8)].Text;
+						}
+						StrInfo[Convert.ToInt32(2)] = "开始计算" + LblBGain[Convert.ToInt32(i - 8)].Text + "负电压斜率";
+						StrInfo[Convert.ToInt32(3)] = "Start calculating the negative voltage slope of " + LblBGain[Convert.ToInt32(i - 8)].Text;
+					}
+
+					DownParam();
+					DownParam();
+
+					StartSample();
+					dblSaveData = 0;
+					for (short n = 0; n < 50; n++)
+					{
+						if (BlnCurrCali == false)
+						{
+							StopSample();
+							RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", true);
+							k2400.OutputControl(false);
+							BtnAutoCaliB.Enabled = true;
+							return;
+						}
+
+						ReadOneData(ref lngSaveData[Convert.ToInt32(n)]);
+						dblSaveData += lngSaveData[Convert.ToInt32(n)];
+						Application.DoEvents();
+					}
+
+					dblSaveData /= 50;
+					if ((i < 8))
+					{
+						// Voltage slope is counts per volt above this gain's 0 V offset. Example:
+						// an average of 1900 with offset 100 at 3.6 V gives 500.
+						FlaBPosiVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle((dblSaveData - IntBGainVolt0Posi[Convert.ToInt32(i)]) / (uSetted[Convert.ToInt32(i)]));
+						TxtBPosiVoltSlope[Convert.ToInt32(i)].Text = FlaBPosiVoltSlope[Convert.ToInt32(i)].ToString("0.######");
+					}
+					else
+					{
+						// The offset comes from gain i-8 but the divisor is the negative setting
+						// at i, so readings below the offset still give a positive slope. Example:
+						// an average of -1700 with offset 100 at -3.6 V gives 500.
+						FlaBNegaVoltSlope[Convert.ToInt32(i - 8)] = Convert.ToSingle((dblSaveData - IntBGainVolt0Posi[Convert.ToInt32(i - 8)]) / (uSetted[Convert.ToInt32(i)]));
+						TxtBNegaVoltSlope[Convert.ToInt32(i - 8)].Text = FlaBNegaVoltSlope[Convert.ToInt32(i - 8)].ToString("0.######");
+					}
+				}
+
+				//计算电流正负输出斜率
+
+				for (i = 0; i < 16; i++)
+				{
+					// Current passes use the 0 A offsets from passes 8-15.
+					k2400.SetSignalSource(((short)1));
+					k2400.SetOutputAndLimit(iSetted[Convert.ToInt32(i)], iLimit[Convert.ToInt32(i)]);
+					k2400.OutputControl(true);
+					ShrSignalInput[Convert.ToInt32(0)] = 1;
+
+					if ((i < 8))
+					{
+						BytGainList[Convert.ToInt32(7 + 8)] = Convert.ToByte(i);
+
+						if (ShrLanguage == 0)
+						{
+							LblBInfo.Text = "开始计算" + LblBGain[Convert.ToInt32(i)].Text + "正电流斜率";
+						}
+						else
+						{
+							LblBInfo.Text = "Start calculating the positive current slope of " + LblBGain[Convert.ToInt32(i)].Text;
+						}
+
+						StrInfo[Convert.ToInt32(2)] = "开始计算" + LblBGain[Convert.ToInt32(i)].Text + "正电流斜率";
+						StrInfo[Convert.ToInt32(3)] = "Start calculating the positive current slope of " + LblBGain[Convert.ToInt32(i)].Text;
+					}
+					else
+					{
+						BytGainList[Convert.ToInt32(7 + 8)] = Convert.ToByte(i - 8);
+
+						if (ShrLanguage == 0)
+						{
+							LblBInfo.Text = "开始计算" + LblBGain[Convert.ToInt32(i - 8)].Text + "负电流斜率";
+						}
+						else
+						{
+							LblBInfo.Text = "Start calculating the negative current slope of " + LblBGain[Convert.ToInt32(i - 8)].Text;
+						}
+
+						StrInfo[Convert.ToInt32(2)] = "开始计算" + LblBGain[Convert.ToInt32(i - 8)].Text + "负电流斜率";
+						StrInfo[Convert.ToInt32(3)] = "Start calculating the negative current slope of " + LblBGain[Convert.ToInt32(i - 8)].Text;
+					}
+
+					DownParam();
+					DownParam();
+
+					StartSample();
+					dblSaveData = 0;
+					for (short n = 0; n < 50; n++)
+					{
+						if (BlnCurrCali == false)
+						{
+							StopSample();
+							RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", true);
+							k2400.OutputControl(false);
+							BtnAutoCaliB.Enabled = true;
+							return;
+						}
+
+						ReadOneData(ref lngSaveData[Convert.ToInt32(n)]);
+						dblSaveData += lngSaveData[Convert.ToInt32(n)];
+						Application.DoEvents();
+					}
+
+					dblSaveData /= 50;
+					if ((i < 8))
+					{
+						// Current settings are in amperes, so multiplying by 10^6 gives
+						// microamperes and the slope is counts per µA. Example: 36e-06 A becomes
+						// 36 µA, and an average 3600 above the zero offset gives a slope of 100.
+						FlaBPosiCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle((dblSaveData - IntBGainCurr0Posi[Convert.ToInt32(i)]) / (iSetted[Convert.ToInt32(i)] * Math.Pow(10, 6)));
+						TxtBPosiCurrSlope[Convert.ToInt32(i)].Text = FlaBPosiCurrSlope[Convert.ToInt32(i)].ToString("0.######");
+					}
+					else
+					{
+						FlaBNegaCurrSlope[Convert.ToInt32(i - 8)] = Convert.ToSingle((dblSaveData - IntBGainCurr0Posi[Convert.ToInt32(i - 8)]) / (iSetted[Convert.ToInt32(i)] * Math.Pow(10, 6)));
+						TxtBNegaCurrSlope[Convert.ToInt32(i - 8)].Text = FlaBNegaCurrSlope[Convert.ToInt32(i - 8)].ToString("0.######");
+					}
+				}
+
+				//测量完成，关闭数据采集
+
+				StopSample();
+
+				// Restoration runs even after success, so only the B offsets and slopes measured
+				// here are meant to remain changed.
+				RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", false);
+
+
+				// The source output is switched off on every exit, so the meter is never left
+				// driving channel B.
+				k2400.OutputControl(false);
+				BtnAutoCaliB.Enabled = true;
+
+				if (ShrLanguage == 0)
+				{
+					LblBInfo.Text = "通道B校准完成";
+				}
+				else
+				{
+					LblBInfo.Text = "Channel B calibration completed";
+				}
+
+				StrInfo[Convert.ToInt32(2)] = "通道B校准完成";
+				StrInfo[Convert.ToInt32(3)] = "Channel B calibration completed";
+			}
+			catch (Exception)
+			{
+				// Any exception is handled like a stop: sampling ends, settings are restored,
+				// output goes off and the button comes back.
+				StopSample();
+				RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", true);
+				k2400.OutputControl(false);
+				BtnAutoCaliB.Enabled = true;
+
+				if (ShrLanguage == 0)
+				{
+					LblBInfo.Text = "通道B校准已强制退出";
+				}
+				else
+				{
+					LblBInfo.Text = "Channel B calibration has been forced out";
+				}
+
+				StrInfo[Convert.ToInt32(2)] = "通道B校准已强制退出";
+				StrInfo[Convert.ToInt32(3)] = "Channel B calibration has been forced out";
+			}
+		}
+
+		/// <summary>
+		/// Clears the same flag as the channel B stop button, so either one ends a running B
+		/// calibration.
+		/// </summary>
+		private void BtnStopCaliA_Click(object sender, System.EventArgs e)
+		{
+			BlnCurrCali = false;
+		}
+
+		private void OptTriggerMode_CheckedChanged(object sender, System.EventArgs e)
+		{
+			// The trigger output voltage box is editable only while the first trigger option is
+			// selected.
+			if (OptTriggerMode[0].Checked == true)
+			{
+				TxtTrigOutpVolt.Enabled = true;
+			}
+			else
+			{
+				TxtTrigOutpVolt.Enabled = false;
+			}
+		}
+
+		private void BtnSaveDataA_Click(System.Object sender, System.EventArgs e)
+		{
+            int i;
+
+			try
+			{
+				// All eight gains are checked before any value is stored. One bad field leaves
+				// every stored A value untouched. The message names only the gain label, not which
+				// field failed.
+				for (i = 0; i < 8; i++)
+				{
+					if (!IsNumber(TxtAGainVolt0Posi[Convert.ToInt32(i)].Text))
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (!IsNumber(TxtAGainCurr0Posi[Convert.ToInt32(i)].Text))
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					// Zero offsets may be zero but not negative.
+					if (Convert.ToInt32(TxtAGainVolt0Posi[Convert.ToInt32(i)].Text) < 0)
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "不能为负数，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " cannot be negative, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (Convert.ToInt32(TxtAGainCurr0Posi[Convert.ToInt32(i)].Text) < 0)
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "不能为负数，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " cannot be negative, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (!IsNumber(TxtAPosiVoltSlope[Convert.ToInt32(i)].Text))
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					// Slopes may be negative but not zero.
+					if (Convert.ToSingle(TxtAPosiVoltSlope[Convert.ToInt32(i)].Text) == 0)
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (!IsNumber(TxtANegaVoltSlope[Convert.ToInt32(i)].Text))
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (Convert.ToSingle(TxtANegaVoltSlope[Convert.ToInt32(i)].Text) == 0)
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (!IsNumber(TxtAPosiCurrSlope[Convert.ToInt32(i)].Text))
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (Convert.ToSingle(TxtAPosiCurrSlope[Convert.ToInt32(i)].Text) == 0)
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (!IsNumber(TxtANegaCurrSlope[Convert.ToInt32(i)].Text))
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (Convert.ToSingle(TxtANegaCurrSlope[Convert.ToInt32(i)].Text) == 0)
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+				}
+
+				// Reached only when every field of every gain passed the checks.
+				for (i = 0; i < 8; i++)
+				{
+					IntAGainVolt0Posi[Convert.ToInt32(i)] = Convert.ToInt32(TxtAGainVolt0Posi[Convert.ToInt32(i)].Text);
+					IntAGainCurr0Posi[Convert.ToInt32(i)] = Convert.ToInt32(TxtAGainCurr0Posi[Convert.ToInt32(i)].Text);
+					FlaAPosiVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle(TxtAPosiVoltSlope[Convert.ToInt32(i)].Text);
+					FlaANegaVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle(TxtANegaVoltSlope[Convert.ToInt32(i)].Text);
+					FlaAPosiCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle(TxtAPosiCurrSlope[Convert.ToInt32(i)].Text);
+					FlaANegaCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle(TxtANegaCurrSlope[Convert.ToInt32(i)].Text);
+				}
+
+				// An exception in the checks, the conversions or SaveParam is swallowed by the
+				// empty catch, so no message is shown.
+				SaveParam();
+
+				if (ShrLanguage == 0)
+				{
+					MessageBox.Show("参数保存完成！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
+				else
+				{
+					MessageBox.Show("Parameters are saved!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		private void BtnStopCaliB_Click(object sender, System.EventArgs e)
+		{
+			BlnCurrCali = false;
+		}
+
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				if (components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose(disposing);
+		}
+	}
+}
