@@ -1,5 +1,5 @@
 using IDA1U;
-using IDA4U;
+using IDA4Us;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;

@@ -434,6 +434,7 @@ namespace _IXTEVEL
             this.MnuExit.Name = "MnuExit";
             this.MnuExit.Size = new System.Drawing.Size(156, 24);
             this.MnuExit.Text = "退出";
+            this.MnuExit.Click += new System.EventHandler(this.MnuExit_Click);
             // 
             // MnuConnect
             // 

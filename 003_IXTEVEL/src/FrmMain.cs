@@ -777,6 +777,13 @@ namespace _IXTEVEL
             MnuAuto_Click(sender, e);
         }
         /// <summary>
+        /// 退出
+        /// </summary>
+        private void MnuExit_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+        /// <summary>
         /// 连接设置窗口
         /// </summary>
         private void MnuConnect_Click(object sender, EventArgs e)
@@ -3054,11 +3061,11 @@ namespace _IXTEVEL
                             {
                                 if (ShrLanguage == 0)
                                 {
-                                    chart1.Series.Add("曲线" + MinIndex2 + "-信号值");
+                                    chart1.Series.Add("曲线" + MinIndex2);
                                 }
                                 else
                                 {
-                                    chart1.Series.Add("Series" + MinIndex2 + "-signal value");
+                                    chart1.Series.Add("Series" + MinIndex2);
                                 }
                                 BlnStabCurvName[MinIndex2] = true;
                                 chart1.Series[chart1.Series.Count - 1].Color = System.Drawing.Color.FromArgb(IntCurvColor[MinIndex2]);
