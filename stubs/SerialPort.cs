@@ -2,8 +2,10 @@
 // pseudo-terminal. It is compiled into each assembly that opens a COM port, where it takes the
 // place of System.dll's type. Open connects to the instrument stand-in that stubs/Ports.ini names
 // for the port; each line written (ended by '\r' or '\n') goes to it, and its reply comes back
-// through DataReceived on another thread, as from a real port.
+// through DataReceived on another thread, as from a real port, after the time it
+// takes on the line.
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace System.IO.Ports
@@ -90,6 +92,8 @@ namespace System.IO.Ports
 
         private void Deliver(string reply)
         {
+            // The reply takes its time on the line: ten bits a character at the baud rate.
+            Thread.Sleep(reply.Length * 10000 / BaudRate + 1);
             lock (Received)
             {
                 Received.Append(reply);

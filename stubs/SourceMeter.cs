@@ -27,7 +27,7 @@ namespace Stubs
 
         public string Command(string line)
         {
-            // 指令头按SCPI规则不分大小写，每节取前4个字符(如ROUTE:TERMINALS即ROUT:TERM)
+            // 指令不分大小写，长格式的节取前4个字符即短格式(如ROUTE:TERMINALS即ROUT:TERM)
             string text = line.Trim();
             int space = text.IndexOf(' ');
             string head = (space < 0 ? text : text.Substring(0, space)).ToUpperInvariant();
