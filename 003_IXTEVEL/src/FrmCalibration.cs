@@ -522,10 +522,10 @@ namespace _IXTEVEL
                 SEnd = Val(GrdScan.Rows[1].Cells[1].Value);
                 SIntv = Val(GrdScan.Rows[2].Cells[1].Value);
 
-                // The point count comes from range / interval. Convert.ToInt32 rounds to nearest,
-                // with halves to even. An exact quotient is used as it is; otherwise one more step
-                // is added. Example: -10 to 10 at 1 gives 20; 0 to 10 at 3 gives 3.33, which
-                // becomes 3 + 1 = 4. An interval of 0 passes the checks in TolStart_Click, since 0
+                // The point count comes from range / interval. An exact quotient is used as it
+                // is; otherwise it is rounded down and one more step is added. Example: -10 to 10
+                // at 1 gives 20; 0 to 10 at 3 gives 3.33, which becomes 3 + 1 = 4. An interval
+                // of 0 passes the checks in TolStart_Click, since 0
                 // is not greater than the range. The ratio is then infinite or NaN,
                 // Convert.ToInt32 throws, and the catch below ends the scan before any point is
                 // taken.
@@ -535,7 +535,7 @@ namespace _IXTEVEL
                 }
                 else
                 {
-                    Cnt = Convert.ToInt32((SEnd - SStart) / SIntv) + 1;
+                    Cnt = Convert.ToInt32(Math.Floor((SEnd - SStart) / SIntv)) + 1;
                 }
 
                 // The array holds Cnt + 1 wavelengths, and the loop below visits indices 0 to Cnt
@@ -722,7 +722,7 @@ namespace _IXTEVEL
                     {
                         case 0:
                         case 1:
-                            rnd_num0 = (new Random()).Next(1, 10000);
+                            frmMain.frm7IDA1.IDAU1.Sampling(ref rnd_num0, ref rnd_num1);
 
                             if (frmMain.frm7IDA1.IDAU1.SignalOutput == 0 || frmMain.frm7IDA1.IDAU1.SignalOutput == 1)
                             {
