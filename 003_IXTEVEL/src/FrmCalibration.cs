@@ -347,6 +347,7 @@ namespace _IXTEVEL
                 chart1.Focus();
                 GrdData.Rows.Clear();
                 chart1.Series[0].Points.Clear();
+                chart1.Series[1].Points.Clear();
                 chart1.Series[0].Color = Color.Red;
 
                 // Rows 0, 1 and 2 are start, end and interval. All three, including the interval,
@@ -582,17 +583,6 @@ namespace _IXTEVEL
                         {
                             chart1.Series[chart1.Series.Count - 1].Color = Color.Blue;
                             chart1.Series[chart1.Series.Count - 1].IsVisibleInLegend = true;
-
-                            if (frmMain.ShrLanguage == 0)
-                            {
-                                GrdData.Columns[4].HeaderText = "信号值";
-                                GrdData.Columns[4].Width = 80;
-                            }
-                            else
-                            {
-                                GrdData.Columns[4].HeaderText = "Signal value";
-                                GrdData.Columns[4].Width = 100;
-                            }
                         }
                         break;
                     case 2:
@@ -1296,6 +1286,7 @@ namespace _IXTEVEL
 
                 GrdData.Rows.Clear();
                 chart1.Series[0].Points.Clear();
+                chart1.Series[1].Points.Clear();
 
                 //----------读取行列数----------
                 strLine = sr.ReadLine();

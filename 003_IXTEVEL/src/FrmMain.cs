@@ -1139,6 +1139,7 @@ namespace _IXTEVEL
                     sw.WriteLine(StrLine);
                 }
                 sw.Close();
+                BlnDataSave = true;
             }
             catch (Exception)
             {

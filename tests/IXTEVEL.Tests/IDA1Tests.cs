@@ -202,9 +202,13 @@ namespace IXTEVEL.Tests
                 FrmMain frm = Start();
                 FrmCalibration cali = new FrmCalibration(frm);
                 cali.Show();
+                // Both channels: channel B is the second, blue curve; the peak is channel A's.
+                frm.frm7IDA1.IDAU1.SignalOutput = 2;
                 Ui.Click(cali, "TolStart_Click");
                 Assert.Equal("3", Ui.Get<ToolStripTextBox>(cali, "TxtCaliWavelen").Text);
                 Assert.Equal(21, cali.GrdData.Rows.Count);
+                Assert.Equal(new[] { 21, 21 }, cali.chart1.Series.Select(c => c.Points.Count));
+                Assert.Equal(Color.Blue, cali.chart1.Series[1].Color);
 
                 // -2 to 2 at 0.7: six steps, then the end itself, never past it.
                 cali.GrdScan.Rows[0].Cells[1].Value = "-2";
@@ -214,6 +218,7 @@ namespace IXTEVEL.Tests
                 Assert.Equal(new[] { "-2", "-1.3", "-0.6", "0.1", "0.8", "1.5", "2" },
                     cali.GrdData.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[1].Value));
                 Assert.Equal(2, frm.frm7IMS.IMSU.CurrentWaveLen, 2);
+                Assert.Equal(new[] { 7, 7 }, cali.chart1.Series.Select(c => c.Points.Count));
             });
         }
     }
