@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using usb1603DLL;
@@ -226,9 +228,8 @@ namespace IDA4Us
             XCDotNETAPI_usb1603.SetADClkSource(g_hDevice, 0);
             XCDotNETAPI_usb1603.AOVolCurOut(g_hDevice, 0, vcat, 10, 0, FlaDcOutput[0]);
             XCDotNETAPI_usb1603.AOVolCurOut(g_hDevice, 1, vcat, 10, 0, FlaDcOutput[1]);
-            // ShrTrigOutpVolt is a short, so the halving is integer division: 5 sends 2 and 3
-            // sends 1.
-            XCDotNETAPI_usb1603.AOVolCurOut(g_hDevice, 2, false, 5, 0, Convert.ToSingle(ShrTrigOutpVolt / 2));
+            // The trigger output voltage is halved as a fraction: 5 sends 2.5 and 3 sends 1.5.
+            XCDotNETAPI_usb1603.AOVolCurOut(g_hDevice, 2, false, 5, 0, Convert.ToSingle(ShrTrigOutpVolt / 2.0));
             XCDotNETAPI_usb1603.VENDOR_REQUEST(g_hDevice, 0xb2);
         }
 
@@ -238,7 +239,7 @@ namespace IDA4Us
             // Channel 2 goes to fVoltage and then straight back to the level DownParam set, so the
             // requested level lasts only until the second call takes effect.
             XCDotNETAPI_usb1603.AOVolCurOut(g_hDevice, 2, false, 5, 0, fVoltage);//输出电压
-            XCDotNETAPI_usb1603.AOVolCurOut(g_hDevice, 2, false, 5, 0, Convert.ToSingle(ShrTrigOutpVolt / 2));
+            XCDotNETAPI_usb1603.AOVolCurOut(g_hDevice, 2, false, 5, 0, Convert.ToSingle(ShrTrigOutpVolt / 2.0));
         }
 
         //控制源表信号源
@@ -820,6 +821,270 @@ namespace IDA4Us
             catch (Exception)
             {
             }
+        }
+
+        //读取参数：IDA4UParam.ini在程序目录下，缺少文件或键时取默认值
+        private void LoadParam()
+        {
+            Dictionary<string, string> DicParam = new Dictionary<string, string>();
+            string StrPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IDA4UParam.ini");
+            if (File.Exists(StrPath))
+            {
+                foreach (string StrLine in File.ReadAllLines(StrPath))
+                {
+                    if (StrLine.IndexOf('=') > 0)
+                        DicParam[StrLine.Substring(0, StrLine.IndexOf('=')).Trim()] = StrLine.Substring(StrLine.IndexOf('=') + 1).Trim();
+                }
+            }
+            ShrDisplayMode = (short)ReadParam(DicParam, "DisplayMode", 0);
+            ShrSignalOutput = (short)ReadParam(DicParam, "SignalOutput", 14);
+            ShrSignalInput[0] = (short)ReadParam(DicParam, "ASignalInput", 0);
+            ShrSignalInput[1] = (short)ReadParam(DicParam, "BSignalInput", 0);
+            BytGainList[14] = (byte)ReadParam(DicParam, "AGain", 0);
+            BytGainList[15] = (byte)ReadParam(DicParam, "BGain", 0);
+            ShrTriggerMode = (short)ReadParam(DicParam, "TriggerMode", 1);
+            ShrTrigOutpVolt = (short)ReadParam(DicParam, "TrigOutpVolt", 5);
+            FlaDcOutput[0] = (float)ReadParam(DicParam, "ADcOutput", 0);
+            FlaDcOutput[1] = (float)ReadParam(DicParam, "BDcOutput", 0);
+            FlaSampFreq = (float)ReadParam(DicParam, "SampFreq", 250000);
+            ShrStabilizationTime = (short)ReadParam(DicParam, "StabilizationTime", 100);
+            IntSampPacket = (int)ReadParam(DicParam, "SampPacket", 10000);
+            // 工频只在界面上选择，不参与采集
+            CboPowerFrequency.SelectedIndex = CboPowerFrequency.Items.IndexOf(ReadParam(DicParam, "PowerFrequency", 50).ToString());
+            LoadCaliParam(DicParam, "A", IntAGainVolt0Posi, IntAGainCurr0Posi, FlaAPosiVoltSlope, FlaANegaVoltSlope, FlaAPosiCurrSlope, FlaANegaCurrSlope);
+            LoadCaliParam(DicParam, "B", IntBGainVolt0Posi, IntBGainCurr0Posi, FlaBPosiVoltSlope, FlaBNegaVoltSlope, FlaBPosiCurrSlope, FlaBNegaCurrSlope);
+        }
+
+        private double ReadParam(Dictionary<string, string> DicParam, string sKey, double dDefault)
+        {
+            if (DicParam.ContainsKey(sKey))
+                return Convert.ToDouble(DicParam[sKey]);
+            return dDefault;
+        }
+
+        /// <summary>
+        /// 默认零点为32768，斜率为采集卡标称值：电压3276.8计数/V，电流100计数/uA，乘以增益
+        /// </summary>
+        private void LoadCaliParam(Dictionary<string, string> DicParam, string sChannel, int[] iVolt0, int[] iCurr0, float[] fPosiV, float[] fNegaV, float[] fPosiC, float[] fNegaC)
+        {
+            for (int i = 0; i < 8; i++)
+            {
+                iVolt0[i] = (int)ReadParam(DicParam, sChannel + "GainVolt0Posi" + i, 32768);
+                iCurr0[i] = (int)ReadParam(DicParam, sChannel + "GainCurr0Posi" + i, 32768);
+                fPosiV[i] = (float)ReadParam(DicParam, sChannel + "PosiVoltSlope" + i, 3276.8 * (1 << i));
+                fNegaV[i] = (float)ReadParam(DicParam, sChannel + "NegaVoltSlope" + i, 3276.8 * (1 << i));
+                fPosiC[i] = (float)ReadParam(DicParam, sChannel + "PosiCurrSlope" + i, 100 * (1 << i));
+                fNegaC[i] = (float)ReadParam(DicParam, sChannel + "NegaCurrSlope" + i, 100 * (1 << i));
+            }
+        }
+
+        //显示参数
+        private void ShowParam()
+        {
+            CboDisplayMode.SelectedIndex = ShrDisplayMode;
+            OptOutputMode[ShrSignalOutput - 14].Checked = true;
+            OptInputModA[ShrSignalInput[0]].Checked = true;
+            OptInputModB[ShrSignalInput[1]].Checked = true;
+            CboGainA.SelectedIndex = BytGainList[14];
+            CboGainB.SelectedIndex = BytGainList[15];
+            OptTriggerMode[ShrTriggerMode].Checked = true;
+            OptTriggerMode_CheckedChanged(null, EventArgs.Empty);
+            TxtTrigOutpVolt.Text = ShrTrigOutpVolt.ToString();
+            TxtDcOutA.Text = FlaDcOutput[0].ToString();
+            TxtDcOutB.Text = FlaDcOutput[1].ToString();
+            TxtSampFreq.Text = FlaSampFreq.ToString();
+            CboStabilizationTime.SelectedIndex = CboStabilizationTime.Items.IndexOf(ShrStabilizationTime.ToString());
+            TxtSampPacket.Text = IntSampPacket.ToString();
+            ShowCaliParam();
+        }
+
+        //显示两个通道的校准数据
+        private void ShowCaliParam()
+        {
+            for (int i = 0; i < 8; i++)
+            {
+                TxtAGainVolt0Posi[i].Text = IntAGainVolt0Posi[i].ToString();
+                TxtAGainCurr0Posi[i].Text = IntAGainCurr0Posi[i].ToString();
+                TxtAPosiVoltSlope[i].Text = FlaAPosiVoltSlope[i].ToString("0.######");
+                TxtANegaVoltSlope[i].Text = FlaANegaVoltSlope[i].ToString("0.######");
+                TxtAPosiCurrSlope[i].Text = FlaAPosiCurrSlope[i].ToString("0.######");
+                TxtANegaCurrSlope[i].Text = FlaANegaCurrSlope[i].ToString("0.######");
+                TxtBGainVolt0Posi[i].Text = IntBGainVolt0Posi[i].ToString();
+                TxtBGainCurr0Posi[i].Text = IntBGainCurr0Posi[i].ToString();
+                TxtBPosiVoltSlope[i].Text = FlaBPosiVoltSlope[i].ToString("0.######");
+                TxtBNegaVoltSlope[i].Text = FlaBNegaVoltSlope[i].ToString("0.######");
+                TxtBPosiCurrSlope[i].Text = FlaBPosiCurrSlope[i].ToString("0.######");
+                TxtBNegaCurrSlope[i].Text = FlaBNegaCurrSlope[i].ToString("0.######");
+            }
+        }
+
+        //保存参数
+        private void SaveParam()
+        {
+            List<string> StrLines = new List<string>();
+            StrLines.Add("[Param]");
+            StrLines.Add("DisplayMode=" + ShrDisplayMode);
+            StrLines.Add("SignalOutput=" + ShrSignalOutput);
+            StrLines.Add("ASignalInput=" + ShrSignalInput[0]);
+            StrLines.Add("BSignalInput=" + ShrSignalInput[1]);
+            StrLines.Add("AGain=" + BytGainList[14]);
+            StrLines.Add("BGain=" + BytGainList[15]);
+            StrLines.Add("TriggerMode=" + ShrTriggerMode);
+            StrLines.Add("TrigOutpVolt=" + ShrTrigOutpVolt);
+            StrLines.Add("ADcOutput=" + FlaDcOutput[0]);
+            StrLines.Add("BDcOutput=" + FlaDcOutput[1]);
+            StrLines.Add("SampFreq=" + FlaSampFreq);
+            StrLines.Add("StabilizationTime=" + ShrStabilizationTime);
+            StrLines.Add("SampPacket=" + IntSampPacket);
+            StrLines.Add("PowerFrequency=" + CboPowerFrequency.Text);
+            SaveCaliParam(StrLines, "A", IntAGainVolt0Posi, IntAGainCurr0Posi, FlaAPosiVoltSlope, FlaANegaVoltSlope, FlaAPosiCurrSlope, FlaANegaCurrSlope);
+            SaveCaliParam(StrLines, "B", IntBGainVolt0Posi, IntBGainCurr0Posi, FlaBPosiVoltSlope, FlaBNegaVoltSlope, FlaBPosiCurrSlope, FlaBNegaCurrSlope);
+            File.WriteAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IDA4UParam.ini"), StrLines);
+        }
+
+        private void SaveCaliParam(List<string> StrLines, string sChannel, int[] iVolt0, int[] iCurr0, float[] fPosiV, float[] fNegaV, float[] fPosiC, float[] fNegaC)
+        {
+            StrLines.Add("[Channel" + sChannel + "]");
+            for (int i = 0; i < 8; i++)
+            {
+                StrLines.Add(sChannel + "GainVolt0Posi" + i + "=" + iVolt0[i]);
+                StrLines.Add(sChannel + "GainCurr0Posi" + i + "=" + iCurr0[i]);
+                StrLines.Add(sChannel + "PosiVoltSlope" + i + "=" + fPosiV[i]);
+                StrLines.Add(sChannel + "NegaVoltSlope" + i + "=" + fNegaV[i]);
+                StrLines.Add(sChannel + "PosiCurrSlope" + i + "=" + fPosiC[i]);
+                StrLines.Add(sChannel + "NegaCurrSlope" + i + "=" + fNegaC[i]);
+            }
+        }
+
+        /// <summary>
+        /// 自动校准结束后恢复原来的采样通道、该通道输入方式、增益、显示模式和触发模式；
+        /// bRestoreCali为true（停止或出错）时还恢复该通道原来的零点和斜率，然后下传参数
+        /// </summary>
+        private void RestoreParam(short sSignalOutput, short sSignalInput, byte bGainA, byte bGainB, short sDisplayMode, short sTriggerMode,
+            int[] iOri0V, int[] iOri0C, float[] fOriPosiV, float[] fOriNegaV, float[] fOriPosiC, float[] fOriNegaC, string sChannel, bool bRestoreCali)
+        {
+            ShrSignalOutput = sSignalOutput;
+            ShrSignalInput[sChannel == "A" ? 0 : 1] = sSignalInput;
+            BytGainList[14] = bGainA;
+            BytGainList[15] = bGainB;
+            ShrDisplayMode = sDisplayMode;
+            ShrTriggerMode = sTriggerMode;
+            if (bRestoreCali)
+            {
+                Array.Copy(iOri0V, sChannel == "A" ? IntAGainVolt0Posi : IntBGainVolt0Posi, 8);
+                Array.Copy(iOri0C, sChannel == "A" ? IntAGainCurr0Posi : IntBGainCurr0Posi, 8);
+                Array.Copy(fOriPosiV, sChannel == "A" ? FlaAPosiVoltSlope : FlaBPosiVoltSlope, 8);
+                Array.Copy(fOriNegaV, sChannel == "A" ? FlaANegaVoltSlope : FlaBNegaVoltSlope, 8);
+                Array.Copy(fOriPosiC, sChannel == "A" ? FlaAPosiCurrSlope : FlaBPosiCurrSlope, 8);
+                Array.Copy(fOriNegaC, sChannel == "A" ? FlaANegaCurrSlope : FlaBNegaCurrSlope, 8);
+                ShowCaliParam();
+            }
+            DownParam();
+        }
+
+        //更改语言
+        private void ChangeLanguage()
+        {
+            int IntDisplayMode = CboDisplayMode.SelectedIndex;
+            CboDisplayMode.Items.Clear();
+            if (ShrLanguage == 0)
+            {
+                tabPage1.Text = "参数设置";
+                tabPage2.Text = "A通道校准";
+                tabPage4.Text = "B通道校准";
+                tabPage3.Text = "源表";
+                groupBox2.Text = "A通道";
+                groupBox3.Text = "B通道";
+                label6.Text = label8.Text = "输入方式";
+                label5.Text = label7.Text = "增益";
+                OptInputModAVlot.Text = OptInputModBVlot.Text = "电压";
+                OptInputModACurr.Text = OptInputModBCurr.Text = "电流";
+                groupBox4.Text = "触发模式";
+                OptTriggerModeSignal.Text = "外触发";
+                OptTriggerModeComm.Text = "软触发";
+                label3.Text = "触发输出电压";
+                groupBox1.Text = "显示模式";
+                CboDisplayMode.Items.AddRange(new object[] { "信号值", "电压/电流值" });
+                groupBox5.Text = "采样通道";
+                OptOutputModeA.Text = "A通道";
+                OptOutputModeB.Text = "B通道";
+                groupBox6.Text = "直流输出";
+                label9.Text = "通道|";
+                label11.Text = "通道||";
+                label1.Text = "范围：-10~10V";
+                groupBox7.Text = "采样设置";
+                label14.Text = "采样频率";
+                label13.Text = "稳定时间";
+                label16.Text = "工频(Hz)";
+                label19.Text = "采样包数";
+                BtnOk.Text = "确    定";
+                groupBox10.Text = groupBox9.Text = "0V位置";
+                groupBox11.Text = groupBox12.Text = "0A位置";
+                groupBox8.Text = groupBox16.Text = "正电压斜率";
+                groupBox17.Text = groupBox19.Text = "负电压斜率";
+                groupBox14.Text = groupBox15.Text = "正电流斜率";
+                groupBox18.Text = groupBox20.Text = "负电流斜率";
+                label2.Text = label40.Text = "校准信息：";
+                BtnAutoCaliA.Text = BtnAutoCaliB.Text = "自动校准";
+                BtnStopCaliA.Text = BtnStopCaliB.Text = "停止校准";
+                BtnSaveDataA.Text = BtnSaveDataB.Text = "保存数据";
+                for (int i = 0; i < 8; i++)
+                {
+                    LblAGain[i].Text = LblBGain[i].Text = "增益x" + (1 << i);
+                }
+                LblAInfo.Text = StrInfo[0];
+                LblBInfo.Text = StrInfo[2];
+            }
+            else
+            {
+                tabPage1.Text = "Parameters";
+                tabPage2.Text = "Channel A calibration";
+                tabPage4.Text = "Channel B calibration";
+                tabPage3.Text = "Source meter";
+                groupBox2.Text = "Channel A";
+                groupBox3.Text = "Channel B";
+                label6.Text = label8.Text = "Input";
+                label5.Text = label7.Text = "Gain";
+                OptInputModAVlot.Text = OptInputModBVlot.Text = "Voltage";
+                OptInputModACurr.Text = OptInputModBCurr.Text = "Current";
+                groupBox4.Text = "Trigger mode";
+                OptTriggerModeSignal.Text = "External";
+                OptTriggerModeComm.Text = "Software";
+                label3.Text = "Trigger output";
+                groupBox1.Text = "Display mode";
+                CboDisplayMode.Items.AddRange(new object[] { "Signal value", "Voltage/Current" });
+                groupBox5.Text = "Sampling channel";
+                OptOutputModeA.Text = "Channel A";
+                OptOutputModeB.Text = "Channel B";
+                groupBox6.Text = "DC output";
+                label9.Text = "Channel |";
+                label11.Text = "Channel ||";
+                label1.Text = "Range: -10~10V";
+                groupBox7.Text = "Sampling";
+                label14.Text = "Frequency";
+                label13.Text = "Settling";
+                label16.Text = "Mains(Hz)";
+                label19.Text = "Packets";
+                BtnOk.Text = "Ok";
+                groupBox10.Text = groupBox9.Text = "0V position";
+                groupBox11.Text = groupBox12.Text = "0A position";
+                groupBox8.Text = groupBox16.Text = "+V slope";
+                groupBox17.Text = groupBox19.Text = "-V slope";
+                groupBox14.Text = groupBox15.Text = "+I slope";
+                groupBox18.Text = groupBox20.Text = "-I slope";
+                label2.Text = label40.Text = "Information:";
+                BtnAutoCaliA.Text = BtnAutoCaliB.Text = "Auto calibrate";
+                BtnStopCaliA.Text = BtnStopCaliB.Text = "Stop";
+                BtnSaveDataA.Text = BtnSaveDataB.Text = "Save data";
+                for (int i = 0; i < 8; i++)
+                {
+                    LblAGain[i].Text = LblBGain[i].Text = "Gain x" + (1 << i);
+                }
+                LblAInfo.Text = StrInfo[1];
+                LblBInfo.Text = StrInfo[3];
+            }
+            CboDisplayMode.SelectedIndex = IntDisplayMode;
+            k2400.Language = ShrLanguage;
         }
 
         /// <summary>

@@ -9,6 +9,381 @@ namespace IDA4Us
 	/// 
 	public partial class IDA4U : System.Windows.Forms.UserControl
 	{
+		private void BtnAutoCaliA_Click(System.Object sender, System.EventArgs e)
+		{
+			short i;
+			short j = 0;
+			short k = 0;
+			short u = 0;
+			double[] uSetted = new double[16] { 3.6000, 1.8000, 0.9000, 0.4500, 0.2250, 0.1125, 0.0565, 0.0285, -3.6000, -1.8000, -0.9000, -0.4500, -0.2250, -0.1125, -0.0565, -0.0285 };
+			double[] iSetted = new double[16] { 3.6e-05, 1.8e-05, 9e-06, 4.5e-06, 2.25e-06, 1.125e-06, 5.65e-07, 2.85e-07, -3.6e-05, -1.8e-05, -9e-06, -4.5e-06, -2.25e-06, -1.125e-06, -5.65e-07, -2.85e-07 };
+			double[] uLimit = new double[16] { 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 };
+			double[] iLimit = new double[16] { 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4, 4 };
+			byte ori_GainA = 0;
+			byte ori_GainB = 0;
+			double dblSaveData;
+			int[] intOri0V = new int[8];
+			int[] intOri0C = new int[8];
+			float[] fltOriPosiV = new float[8];
+			float[] fltOriNegaV = new float[8];
+			float[] fltOriPosiC = new float[8];
+			float[] fltOriNegaC = new float[8];
+			short ori_TriggerMode = 1;
+			double[] lngSaveData = new double[100];
+
+			try
+			{
+				if (BlnBusy)
+				{
+					if ((ShrLanguage == 0))
+					{
+						MessageBox.Show("正在采集中，请结束后再重试！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					}
+					else
+					{
+						MessageBox.Show("Collecting, please try again after the end!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					}
+
+					return;
+				}
+
+				if (!k2400.ConnectStatus) return;
+				if ((ShrLanguage == 0))
+				{
+					MessageBox.Show("请连接到通道A后，点击确定。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
+				else
+				{
+					MessageBox.Show("Please connect to channel A and click OK.", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
+
+				BtnAutoCaliA.Enabled = false;
+				BlnCurrCali = true;
+
+				j = ShrSignalOutput;
+				k = ShrSignalInput[Convert.ToInt32(0)];
+				ori_GainA = BytGainList[Convert.ToInt32(6 + 8)];
+				ori_GainB = BytGainList[Convert.ToInt32(7 + 8)];
+				u = ShrDisplayMode;
+				ori_TriggerMode = ShrTriggerMode;
+
+				ShrDisplayMode = 0;
+				ShrSignalOutput = 14;
+				ShrTriggerMode = 1;
+				BytGainList[Convert.ToInt32(6 + 8)] = 0;
+
+				//首先保存采集卡A通道原始参数
+				for (i = 0; i < 8; i++)
+				{
+					intOri0V[Convert.ToInt32(i)] = IntAGainVolt0Posi[Convert.ToInt32(i)];
+					IntAGainVolt0Posi[Convert.ToInt32(i)] = 0;
+					TxtAGainVolt0Posi[Convert.ToInt32(i)].Text = "0";
+
+					intOri0C[Convert.ToInt32(i)] = IntAGainCurr0Posi[Convert.ToInt32(i)];
+					IntAGainCurr0Posi[Convert.ToInt32(i)] = 0;
+					TxtAGainCurr0Posi[Convert.ToInt32(i)].Text = "0";
+
+					fltOriPosiV[Convert.ToInt32(i)] = FlaAPosiVoltSlope[Convert.ToInt32(i)];
+					fltOriNegaV[Convert.ToInt32(i)] = FlaANegaVoltSlope[Convert.ToInt32(i)];
+					fltOriPosiC[Convert.ToInt32(i)] = FlaAPosiCurrSlope[Convert.ToInt32(i)];
+					fltOriNegaC[Convert.ToInt32(i)] = FlaANegaCurrSlope[Convert.ToInt32(i)];
+
+					TxtAPosiVoltSlope[Convert.ToInt32(i)].Text = "1";
+					TxtANegaVoltSlope[Convert.ToInt32(i)].Text = "1";
+					TxtAPosiCurrSlope[Convert.ToInt32(i)].Text = "1";
+					TxtANegaCurrSlope[Convert.ToInt32(i)].Text = "1";
+
+					FlaAPosiVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle(1);
+					FlaANegaVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle(1);
+					FlaAPosiCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle(1);
+					FlaANegaCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle(1);
+				}
+
+				//连接A通道，计算0V和0A位置
+
+				for (i = 0; i < 16; i++)
+				{
+					if (i < 8)
+					{
+						k2400.SetSignalSource(((short)0));
+						k2400.SetOutputAndLimit(0, 1);
+						k2400.OutputControl(true);
+						ShrSignalInput[Convert.ToInt32(0)] = 0;
+						BytGainList[Convert.ToInt32(6 + 8)] = Convert.ToByte(i);
+					}
+					else if (i >= 8)
+					{
+						k2400.SetSignalSource(((short)1));
+						k2400.SetOutputAndLimit(0, 1);
+						k2400.OutputControl(true);
+						ShrSignalInput[Convert.ToInt32(0)] = 1;
+						BytGainList[Convert.ToInt32(6 + 8)] = Convert.ToByte(i - 8);
+					}
+
+					if (BlnCurrCali == false)
+					{
+						StopSample();
+						RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", true);
+						k2400.OutputControl(false);
+						BtnAutoCaliA.Enabled = true;
+						return;
+					}
+
+					DownParam();
+					DownParam();
+
+					StartSample();
+					if ((i < 8))
+					{
+						if (ShrLanguage == 0)
+						{
+							LblAInfo.Text = "开始计算电压模式下，" + LblAGain[Convert.ToInt32(i)].Text + "的0V位置";
+						}
+						else
+						{
+							LblAInfo.Text = "Start calculating the 0V position of " + LblAGain[Convert.ToInt32(i)].Text + " in voltage mode";
+						}
+
+						StrInfo[Convert.ToInt32(0)] = "开始计算电压模式下，" + LblAGain[Convert.ToInt32(i)].Text + "的0V位置";
+						StrInfo[Convert.ToInt32(1)] = "Start calculating the 0V position of " + LblAGain[Convert.ToInt32(i)].Text + " in voltage mode";
+					}
+					else
+					{
+						if (ShrLanguage == 0)
+						{
+							LblAInfo.Text = "开始计算电流模式下，" + LblAGain[Convert.ToInt32(i - 8)].Text + "的0A位置";
+						}
+						else
+						{
+							LblAInfo.Text = "Start calculating the 0A position of " + LblAGain[Convert.ToInt32(i - 8)].Text + " in current mode";
+						}
+
+						StrInfo[Convert.ToInt32(0)] = "开始计算电流模式下，" + LblAGain[Convert.ToInt32(i - 8)].Text + "的0A位置";
+						StrInfo[Convert.ToInt32(1)] = "Start calculating the 0A position of " + LblAGain[Convert.ToInt32(i - 8)].Text + " in current mode";
+					}
+
+					dblSaveData = 0;
+					for (short n = 0; n < 50; n++)
+					{
+						if (BlnCurrCali == false)
+						{
+							StopSample();
+							RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", true);
+							k2400.OutputControl(false);
+							BtnAutoCaliA.Enabled = true;
+							return;
+						}
+
+						ReadOneData(ref lngSaveData[Convert.ToInt32(n)]);
+						dblSaveData += lngSaveData[Convert.ToInt32(n)];
+						Application.DoEvents();
+					}
+
+					dblSaveData /= 50;
+					if ((i <= 7))
+					{
+						IntAGainVolt0Posi[Convert.ToInt32(i)] = Convert.ToInt32(dblSaveData);
+						TxtAGainVolt0Posi[Convert.ToInt32(i)].Text = IntAGainVolt0Posi[Convert.ToInt32(i)].ToString();
+					}
+					else
+					{
+						IntAGainCurr0Posi[Convert.ToInt32(i - 8)] = Convert.ToInt32(dblSaveData);
+						TxtAGainCurr0Posi[Convert.ToInt32(i - 8)].Text = IntAGainCurr0Posi[Convert.ToInt32(i - 8)].ToString();
+					}
+				}
+
+				//计算电压正负输出斜率
+
+				for (i = 0; i < 16; i++)
+				{
+					k2400.SetSignalSource(((short)0));
+					k2400.SetOutputAndLimit(uSetted[Convert.ToInt32(i)], uLimit[Convert.ToInt32(i)]);
+					k2400.OutputControl(true);
+					ShrSignalInput[Convert.ToInt32(0)] = 0;
+
+					if ((i < 8))
+					{
+						BytGainList[Convert.ToInt32(6 + 8)] = Convert.ToByte(i);
+
+						if (ShrLanguage == 0)
+						{
+							LblAInfo.Text = "开始计算" + LblAGain[Convert.ToInt32(i)].Text + "正电压斜率";
+						}
+						else
+						{
+							LblAInfo.Text = "Start calculating the positive voltage slope of " + LblAGain[Convert.ToInt32(i)].Text;
+						}
+						StrInfo[Convert.ToInt32(0)] = "开始计算" + LblAGain[Convert.ToInt32(i)].Text + "正电压斜率";
+						StrInfo[Convert.ToInt32(1)] = "Start calculating the positive voltage slope of " + LblAGain[Convert.ToInt32(i)].Text;
+					}
+					else
+					{
+						BytGainList[Convert.ToInt32(6 + 8)] = Convert.ToByte(i - 8);
+
+						if (ShrLanguage == 0)
+						{
+							LblAInfo.Text = "开始计算" + LblAGain[Convert.ToInt32(i - 8)].Text + "负电压斜率";
+						}
+						else
+						{
+							LblAInfo.Text = "Start calculating the negative voltage slope of " + LblAGain[Convert.ToInt32(i - 8)].Text;
+						}
+						StrInfo[Convert.ToInt32(0)] = "开始计算" + LblAGain[Convert.ToInt32(i - 8)].Text + "负电压斜率";
+						StrInfo[Convert.ToInt32(1)] = "Start calculating the negative voltage slope of " + LblAGain[Convert.ToInt32(i - 8)].Text;
+					}
+
+					DownParam();
+					DownParam();
+
+					StartSample();
+					dblSaveData = 0;
+					for (short n = 0; n < 50; n++)
+					{
+						if (BlnCurrCali == false)
+						{
+							StopSample();
+							RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", true);
+							k2400.OutputControl(false);
+							BtnAutoCaliA.Enabled = true;
+							return;
+						}
+
+						ReadOneData(ref lngSaveData[Convert.ToInt32(n)]);
+						dblSaveData += lngSaveData[Convert.ToInt32(n)];
+						Application.DoEvents();
+					}
+
+					dblSaveData /= 50;
+					if ((i < 8))
+					{
+						FlaAPosiVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle((dblSaveData - IntAGainVolt0Posi[Convert.ToInt32(i)]) / (uSetted[Convert.ToInt32(i)]));
+						TxtAPosiVoltSlope[Convert.ToInt32(i)].Text = FlaAPosiVoltSlope[Convert.ToInt32(i)].ToString("0.######");
+					}
+					else
+					{
+						FlaANegaVoltSlope[Convert.ToInt32(i - 8)] = Convert.ToSingle((dblSaveData - IntAGainVolt0Posi[Convert.ToInt32(i - 8)]) / (uSetted[Convert.ToInt32(i)]));
+						TxtANegaVoltSlope[Convert.ToInt32(i - 8)].Text = FlaANegaVoltSlope[Convert.ToInt32(i - 8)].ToString("0.######");
+					}
+				}
+
+				//计算电流正负输出斜率
+
+				for (i = 0; i < 16; i++)
+				{
+					k2400.SetSignalSource(((short)1));
+					k2400.SetOutputAndLimit(iSetted[Convert.ToInt32(i)], iLimit[Convert.ToInt32(i)]);
+					k2400.OutputControl(true);
+					ShrSignalInput[Convert.ToInt32(0)] = 1;
+
+					if ((i < 8))
+					{
+						BytGainList[Convert.ToInt32(6 + 8)] = Convert.ToByte(i);
+
+						if (ShrLanguage == 0)
+						{
+							LblAInfo.Text = "开始计算" + LblAGain[Convert.ToInt32(i)].Text + "正电流斜率";
+						}
+						else
+						{
+							LblAInfo.Text = "Start calculating the positive current slope of " + LblAGain[Convert.ToInt32(i)].Text;
+						}
+
+						StrInfo[Convert.ToInt32(0)] = "开始计算" + LblAGain[Convert.ToInt32(i)].Text + "正电流斜率";
+						StrInfo[Convert.ToInt32(1)] = "Start calculating the positive current slope of " + LblAGain[Convert.ToInt32(i)].Text;
+					}
+					else
+					{
+						BytGainList[Convert.ToInt32(6 + 8)] = Convert.ToByte(i - 8);
+
+						if (ShrLanguage == 0)
+						{
+							LblAInfo.Text = "开始计算" + LblAGain[Convert.ToInt32(i - 8)].Text + "负电流斜率";
+						}
+						else
+						{
+							LblAInfo.Text = "Start calculating the negative current slope of " + LblAGain[Convert.ToInt32(i - 8)].Text;
+						}
+
+						StrInfo[Convert.ToInt32(0)] = "开始计算" + LblAGain[Convert.ToInt32(i - 8)].Text + "负电流斜率";
+						StrInfo[Convert.ToInt32(1)] = "Start calculating the negative current slope of " + LblAGain[Convert.ToInt32(i - 8)].Text;
+					}
+
+					DownParam();
+					DownParam();
+
+					StartSample();
+					dblSaveData = 0;
+					for (short n = 0; n < 50; n++)
+					{
+						if (BlnCurrCali == false)
+						{
+							StopSample();
+							RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", true);
+							k2400.OutputControl(false);
+							BtnAutoCaliA.Enabled = true;
+							return;
+						}
+
+						ReadOneData(ref lngSaveData[Convert.ToInt32(n)]);
+						dblSaveData += lngSaveData[Convert.ToInt32(n)];
+						Application.DoEvents();
+					}
+
+					dblSaveData /= 50;
+					if ((i < 8))
+					{
+						FlaAPosiCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle((dblSaveData - IntAGainCurr0Posi[Convert.ToInt32(i)]) / (iSetted[Convert.ToInt32(i)] * Math.Pow(10, 6)));
+						TxtAPosiCurrSlope[Convert.ToInt32(i)].Text = FlaAPosiCurrSlope[Convert.ToInt32(i)].ToString("0.######");
+					}
+					else
+					{
+						FlaANegaCurrSlope[Convert.ToInt32(i - 8)] = Convert.ToSingle((dblSaveData - IntAGainCurr0Posi[Convert.ToInt32(i - 8)]) / (iSetted[Convert.ToInt32(i)] * Math.Pow(10, 6)));
+						TxtANegaCurrSlope[Convert.ToInt32(i - 8)].Text = FlaANegaCurrSlope[Convert.ToInt32(i - 8)].ToString("0.######");
+					}
+				}
+
+				//测量完成，关闭数据采集
+
+				StopSample();
+
+				RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", false);
+
+				k2400.OutputControl(false);
+				BtnAutoCaliA.Enabled = true;
+
+				if (ShrLanguage == 0)
+				{
+					LblAInfo.Text = "通道A校准完成";
+				}
+				else
+				{
+					LblAInfo.Text = "Channel A calibration completed";
+				}
+
+				StrInfo[Convert.ToInt32(0)] = "通道A校准完成";
+				StrInfo[Convert.ToInt32(1)] = "Channel A calibration completed";
+			}
+			catch (Exception)
+			{
+				StopSample();
+				RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", true);
+				k2400.OutputControl(false);
+				BtnAutoCaliA.Enabled = true;
+
+				if (ShrLanguage == 0)
+				{
+					LblAInfo.Text = "通道A校准已强制退出";
+				}
+				else
+				{
+					LblAInfo.Text = "Channel A calibration has been forced out";
+				}
+
+				StrInfo[Convert.ToInt32(0)] = "通道A校准已强制退出";
+				StrInfo[Convert.ToInt32(1)] = "Channel A calibration has been forced out";
+			}
+		}
+
 		private void BtnAutoCaliB_Click(System.Object sender, System.EventArgs e)
 		{
 			short i;
@@ -130,7 +505,7 @@ namespace IDA4Us
 						k2400.SetSignalSource(((short)0));
 						k2400.SetOutputAndLimit(0, 1);
 						k2400.OutputControl(true);
-						ShrSignalInput[Convert.ToInt32(0)] = 0;
+						ShrSignalInput[Convert.ToInt32(1)] = 0;
 						BytGainList[Convert.ToInt32(7 + 8)] = Convert.ToByte(i);
 					}
 					else if (i >= 8)
@@ -138,7 +513,7 @@ namespace IDA4Us
 						k2400.SetSignalSource(((short)1));
 						k2400.SetOutputAndLimit(0, 1);
 						k2400.OutputControl(true);
-						ShrSignalInput[Convert.ToInt32(0)] = 1;
+						ShrSignalInput[Convert.ToInt32(1)] = 1;
 						BytGainList[Convert.ToInt32(7 + 8)] = Convert.ToByte(i - 8);
 					}
 
@@ -236,7 +611,7 @@ namespace IDA4Us
 					k2400.SetSignalSource(((short)0));
 					k2400.SetOutputAndLimit(uSetted[Convert.ToInt32(i)], uLimit[Convert.ToInt32(i)]);
 					k2400.OutputControl(true);
-					ShrSignalInput[Convert.ToInt32(0)] = 0;
+					ShrSignalInput[Convert.ToInt32(1)] = 0;
 
 					if ((i < 8))
 					{
@@ -316,7 +691,7 @@ namespace IDA4Us
 					k2400.SetSignalSource(((short)1));
 					k2400.SetOutputAndLimit(iSetted[Convert.ToInt32(i)], iLimit[Convert.ToInt32(i)]);
 					k2400.OutputControl(true);
-					ShrSignalInput[Convert.ToInt32(0)] = 1;
+					ShrSignalInput[Convert.ToInt32(1)] = 1;
 
 					if ((i < 8))
 					{
@@ -643,6 +1018,197 @@ namespace IDA4Us
 
 				// An exception in the checks, the conversions or SaveParam is swallowed by the
 				// empty catch, so no message is shown.
+				SaveParam();
+
+				if (ShrLanguage == 0)
+				{
+					MessageBox.Show("参数保存完成！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
+				else
+				{
+					MessageBox.Show("Parameters are saved!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
+			}
+			catch (Exception)
+			{
+			}
+		}
+
+		private void BtnSaveDataB_Click(System.Object sender, System.EventArgs e)
+		{
+            int i;
+
+			try
+			{
+				for (i = 0; i < 8; i++)
+				{
+					if (!IsNumber(TxtBGainVolt0Posi[Convert.ToInt32(i)].Text))
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (!IsNumber(TxtBGainCurr0Posi[Convert.ToInt32(i)].Text))
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (Convert.ToInt32(TxtBGainVolt0Posi[Convert.ToInt32(i)].Text) < 0)
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "不能为负数，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " cannot be negative, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (Convert.ToInt32(TxtBGainCurr0Posi[Convert.ToInt32(i)].Text) < 0)
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "不能为负数，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " cannot be negative, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (!IsNumber(TxtBPosiVoltSlope[Convert.ToInt32(i)].Text))
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (Convert.ToSingle(TxtBPosiVoltSlope[Convert.ToInt32(i)].Text) == 0)
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (!IsNumber(TxtBNegaVoltSlope[Convert.ToInt32(i)].Text))
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (Convert.ToSingle(TxtBNegaVoltSlope[Convert.ToInt32(i)].Text) == 0)
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (!IsNumber(TxtBPosiCurrSlope[Convert.ToInt32(i)].Text))
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (Convert.ToSingle(TxtBPosiCurrSlope[Convert.ToInt32(i)].Text) == 0)
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (!IsNumber(TxtBNegaCurrSlope[Convert.ToInt32(i)].Text))
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+
+					if (Convert.ToSingle(TxtBNegaCurrSlope[Convert.ToInt32(i)].Text) == 0)
+					{
+						if (ShrLanguage == 0)
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						else
+						{
+							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						}
+						return;
+					}
+				}
+
+				for (i = 0; i < 8; i++)
+				{
+					IntBGainVolt0Posi[Convert.ToInt32(i)] = Convert.ToInt32(TxtBGainVolt0Posi[Convert.ToInt32(i)].Text);
+					IntBGainCurr0Posi[Convert.ToInt32(i)] = Convert.ToInt32(TxtBGainCurr0Posi[Convert.ToInt32(i)].Text);
+					FlaBPosiVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle(TxtBPosiVoltSlope[Convert.ToInt32(i)].Text);
+					FlaBNegaVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle(TxtBNegaVoltSlope[Convert.ToInt32(i)].Text);
+					FlaBPosiCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle(TxtBPosiCurrSlope[Convert.ToInt32(i)].Text);
+					FlaBNegaCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle(TxtBNegaCurrSlope[Convert.ToInt32(i)].Text);
+				}
+
 				SaveParam();
 
 				if (ShrLanguage == 0)

@@ -463,6 +463,18 @@ namespace IDA4Us
 
         public void CloseDevice()
         {
+            // 停止采集，关闭采集卡和源表串口
+            try
+            {
+                StopSample();
+                usb1603DLL.XCDotNETAPI_usb1603.CloseDevice(g_hDevice);
+                BlnConnect = false;
+                if (k2400.ConnectStatus)
+                    k2400.ClosePort();
+            }
+            catch (Exception)
+            {
+            }
         }
 
         public void StartSample()
@@ -541,17 +553,17 @@ namespace IDA4Us
                         {
                             if (ShrSignalOutput == 14)
                             {
-                                // Readings below the zero point are divided by the "Posi" slope
-                                // and readings above it by the "Nega" slope, and the difference
+                                // Readings above the zero point are divided by the "Posi" slope
+                                // and readings below it by the "Nega" slope, and the difference
                                 // keeps its sign. With offset 32768, a mean of 31768 and a slope
                                 // of 2000, the result is (31768 - 32768) / 2000 = -0.5. A reading
                                 // exactly at the offset takes the final branch and gives 0 without
                                 // dividing.
-                                if (dSampData < IntAGainVolt0Posi[BytGainList[14]])
+                                if (dSampData > IntAGainVolt0Posi[BytGainList[14]])
                                 {
                                     dSampData = (dSampData - IntAGainVolt0Posi[BytGainList[14]]) / FlaAPosiVoltSlope[BytGainList[14]];
                                 }
-                                else if (dSampData > IntAGainVolt0Posi[BytGainList[14]])
+                                else if (dSampData < IntAGainVolt0Posi[BytGainList[14]])
                                 {
                                     dSampData = (dSampData - IntAGainVolt0Posi[BytGainList[14]]) / FlaANegaVoltSlope[BytGainList[14]];
                                 }
@@ -560,11 +572,11 @@ namespace IDA4Us
                             }
                             else
                             {
-                                if (dSampData < IntBGainVolt0Posi[BytGainList[15]])
+                                if (dSampData > IntBGainVolt0Posi[BytGainList[15]])
                                 {
                                     dSampData = (dSampData - IntBGainVolt0Posi[BytGainList[15]]) / FlaBPosiVoltSlope[BytGainList[15]];
                                 }
-                                else if (dSampData > IntBGainVolt0Posi[BytGainList[15]])
+                                else if (dSampData < IntBGainVolt0Posi[BytGainList[15]])
                                 {
                                     dSampData = (dSampData - IntBGainVolt0Posi[BytGainList[15]]) / FlaBNegaVoltSlope[BytGainList[15]];
                                 }
@@ -577,11 +589,11 @@ namespace IDA4Us
                         {
                             if (ShrSignalOutput == 14)
                             {
-                                if (dSampData < IntAGainCurr0Posi[BytGainList[14]])
+                                if (dSampData > IntAGainCurr0Posi[BytGainList[14]])
                                 {
                                     dSampData = (dSampData - IntAGainCurr0Posi[BytGainList[14]]) / FlaAPosiCurrSlope[BytGainList[14]];
                                 }
-                                else if (dSampData > IntAGainCurr0Posi[BytGainList[14]])
+                                else if (dSampData < IntAGainCurr0Posi[BytGainList[14]])
                                 {
                                     dSampData = (dSampData - IntAGainCurr0Posi[BytGainList[14]]) / FlaANegaCurrSlope[BytGainList[14]];
                                 }
@@ -590,11 +602,11 @@ namespace IDA4Us
                             }
                             else
                             {
-                                if (dSampData < IntBGainCurr0Posi[BytGainList[15]])
+                                if (dSampData > IntBGainCurr0Posi[BytGainList[15]])
                                 {
                                     dSampData = (dSampData - IntBGainCurr0Posi[BytGainList[15]]) / FlaBPosiCurrSlope[BytGainList[15]];   
                                 }
-                                else if (dSampData > IntBGainCurr0Posi[BytGainList[15]])
+                                else if (dSampData < IntBGainCurr0Posi[BytGainList[15]])
                                 {
                                     dSampData = (dSampData - IntBGainCurr0Posi[BytGainList[15]]) / FlaBNegaCurrSlope[BytGainList[15]];
                                 }

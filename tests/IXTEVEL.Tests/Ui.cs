@@ -38,6 +38,10 @@ namespace IXTEVEL.Tests
             Answers.Clear();
             FileName = null;
             ColorChoice = Color.Empty;
+            // Controls left from earlier tests are finalized now: K2400's finalizer closes the
+            // serial port that all its panels share.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             Stubs.Bench.Reset();
             File.Copy(Path.Combine(Folder, "SysParam.shipped.ini"), Path.Combine(Folder, "SysParam.ini"), true);
             File.Delete(Path.Combine(Folder, "IDA4UParam.ini"));
