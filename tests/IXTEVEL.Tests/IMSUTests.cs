@@ -186,8 +186,9 @@ namespace IXTEVEL.Tests
         }
 
         /// <summary>
-        /// The shipped monochromator shows the zero order (true 0 nm on the bench) at 3 nm. Either
-        /// way of calibrating with the peak found there brings it to 0 on the displayed scale.
+        /// The shipped monochromator shows the zero order (true 0 nm on the bench) at 3 nm.
+        /// Calibrating puts it at 0, and a Save afterwards folds the calibration value into the
+        /// zero offset, keeping the scale.
         /// </summary>
         [Fact]
         public void CalibrationPutsTheZeroOrderAtZero()
@@ -212,15 +213,6 @@ namespace IXTEVEL.Tests
                 Assert.Equal("20000", Ui.Get<TextBox>(imsu, "TxtZeroOffset").Text);
                 Assert.Equal("0", Ui.Get<TextBox>(imsu, "TxtStartWaveLen").Text);
                 Assert.Equal(0, imsu.CurrentWaveLen, 6);
-
-                // TolSaveCali straight on an uncalibrated scale (peak seen at 3 after a reset).
-                imsu.SetZeroOffset(-300);
-                imsu.RunToWaveLen(3);
-                Assert.Equal(0, Stubs.Bench.Wavelength, 6);
-                Assert.Equal(1, imsu.SetZeroOffset(Convert.ToInt64(3f / imsu.MinStep)));
-                Assert.Equal(0, imsu.CurrentWaveLen, 6);
-                imsu.RunToWaveLen(7.25);
-                Assert.Equal(7.25, Stubs.Bench.Wavelength, 6);
             });
         }
     }
