@@ -38,8 +38,10 @@ namespace IXTEVEL.Tests
             Answers.Clear();
             FileName = null;
             ColorChoice = Color.Empty;
-            // Controls left from earlier tests are finalized now: K2400's finalizer closes the
-            // serial port that all its panels share.
+            // K2400 panels share one static serial port, which a panel's finalizer closes. A fresh
+            // panel takes the port over, so the panels of earlier tests are finalized now and not
+            // in the middle of this one.
+            new K2400s.K2400().Dispose();
             GC.Collect();
             GC.WaitForPendingFinalizers();
             Stubs.Bench.Reset();
