@@ -228,7 +228,6 @@ namespace IDA4Us
             this.tabControl1.Controls.Add(this.tabPage4);
             this.tabControl1.Controls.Add(this.tabPage3);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControl1.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.tabControl1.Location = new System.Drawing.Point(0, 0);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.Size = new System.Drawing.Size(660, 420);
@@ -1920,6 +1919,7 @@ namespace IDA4Us
             // k2400
             // 
             this.k2400.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(251)))), ((int)(((byte)(251)))), ((int)(((byte)(251)))));
+            this.k2400.Dock = System.Windows.Forms.DockStyle.Fill;
             this.k2400.Location = new System.Drawing.Point(8, 20);
             this.k2400.Name = "k2400";
             this.k2400.Size = new System.Drawing.Size(411, 302);

@@ -33,6 +33,7 @@ namespace _IXTEVEL
             // 
             // IDAU1
             // 
+            this.IDAU1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.IDAU1.Language = ((short)(0));
             this.IDAU1.Location = new System.Drawing.Point(0, 0);
             this.IDAU1.Name = "IDAU1";

@@ -33,6 +33,7 @@ namespace _IXTEVEL
             // 
             // IDAU4
             // 
+            this.IDAU4.Dock = System.Windows.Forms.DockStyle.Fill;
             this.IDAU4.Location = new System.Drawing.Point(0, 0);
             this.IDAU4.Name = "IDAU4";
             this.IDAU4.Size = new System.Drawing.Size(660, 420);

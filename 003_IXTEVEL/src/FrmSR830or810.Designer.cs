@@ -33,6 +33,7 @@ namespace _IXTEVEL
             // 
             // sR830810
             // 
+            this.sR830810.Dock = System.Windows.Forms.DockStyle.Fill;
             this.sR830810.Location = new System.Drawing.Point(0, 0);
             this.sR830810.Name = "sR830810";
             this.sR830810.Size = new System.Drawing.Size(316, 234);
