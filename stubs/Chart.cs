@@ -4,8 +4,9 @@
 //
 // The chart draws the first chart area only: a legend of series names at the top, the plot area
 // placed by ChartArea.Position, the X and Y axes with major grid lines, tick labels and titles,
-// every series as a line through its points, and the cursor lines. HitTest and
-// Axis.PixelPositionToValue use the same layout as the drawing (ChartLayout).
+// every series as a line through its points, and the cursor lines. A left-button drag across the
+// plot zooms the axes whose cursor allows selection. HitTest and Axis.PixelPositionToValue use the
+// same layout as the drawing (ChartLayout).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -23,6 +24,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
         /// HitTest finds a series whose line passes within this many pixels of the point.
         /// </summary>
         internal const double HitTolerance = 5;
+
+        private bool selecting;
+        private Point selectFrom;
+        private Point selectTo;
 
         public Chart()
         {
@@ -112,6 +117,64 @@ namespace System.Windows.Forms.DataVisualization.Charting
             }
         }
 
+        /// <summary>
+        /// A left-button press inside the plot, where a cursor allows selection, starts a zoom
+        /// selection.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            ChartLayout layout = ComputeLayout();
+            if (e.Button == MouseButtons.Left && layout.Area != null && layout.Plot.Contains(e.Location)
+                && (layout.Area.CursorX.IsUserSelectionEnabled || layout.Area.CursorY.IsUserSelectionEnabled))
+            {
+                selecting = true;
+                selectFrom = e.Location;
+                selectTo = e.Location;
+            }
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            if (selecting)
+            {
+                selectTo = e.Location;
+                Invalidate();
+            }
+            base.OnMouseMove(e);
+        }
+
+        /// <summary>
+        /// Ends a selection: each axis whose cursor allows selection zooms to the selected span
+        /// inside the plot, if it spans at least two pixels.
+        /// </summary>
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            if (selecting && e.Button == MouseButtons.Left)
+            {
+                selecting = false;
+                selectTo = e.Location;
+                ChartLayout layout = ComputeLayout();
+                RectangleF span = Selection(layout);
+                if (layout.Area.CursorX.IsUserSelectionEnabled && span.Width >= 2)
+                {
+                    layout.Area.AxisX.ScaleView.Zoom(layout.PixelToX(span.Left), layout.PixelToX(span.Right));
+                }
+                if (layout.Area.CursorY.IsUserSelectionEnabled && span.Height >= 2)
+                {
+                    layout.Area.AxisY.ScaleView.Zoom(layout.PixelToY(span.Bottom), layout.PixelToY(span.Top));
+                }
+                Invalidate();
+            }
+            base.OnMouseUp(e);
+        }
+
+        private RectangleF Selection(ChartLayout layout)
+        {
+            return RectangleF.Intersect(layout.Plot, RectangleF.FromLTRB(Math.Min(selectFrom.X, selectTo.X),
+                Math.Min(selectFrom.Y, selectTo.Y), Math.Max(selectFrom.X, selectTo.X), Math.Max(selectFrom.Y, selectTo.Y)));
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             Render(e.Graphics);
@@ -173,6 +236,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
             DrawSeries(g, layout);
             DrawCursors(g, layout);
+            if (selecting)
+            {
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(60, Color.Gray)))
+                {
+                    g.FillRectangle(brush, Selection(layout));
+                }
+            }
 
             using (Pen pen = new Pen(axisX.LineColor))
             {
@@ -436,33 +506,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         /// <summary>
-        /// The inverse of XToPixel on this axis's range (a secondary axis with no range of its own
-        /// shares the primary one).
+        /// The inverse of XToPixel.
         /// </summary>
-        internal double PixelToX(double pixel, Axis axis)
+        internal double PixelToX(double pixel)
         {
-            double min, max;
-            AxisRange(axis, XMin, XMax, out min, out max);
-            return min + (pixel - Plot.Left) / Plot.Width * (max - min);
+            return XMin + (pixel - Plot.Left) / Plot.Width * (XMax - XMin);
         }
 
-        internal double PixelToY(double pixel, Axis axis)
+        internal double PixelToY(double pixel)
         {
-            double min, max;
-            AxisRange(axis, YMin, YMax, out min, out max);
-            return min + (Plot.Bottom - pixel) / Plot.Height * (max - min);
-        }
-
-        private static void AxisRange(Axis axis, double primaryMin, double primaryMax, out double min, out double max)
-        {
-            min = primaryMin;
-            max = primaryMax;
-            if (axis.IsSecondary && !double.IsNaN(axis.Minimum) && !double.IsNaN(axis.Maximum)
-                && axis.Maximum > axis.Minimum)
-            {
-                min = axis.Minimum;
-                max = axis.Maximum;
-            }
+            return YMin + (Plot.Bottom - pixel) / Plot.Height * (YMax - YMin);
         }
 
         private static SizeF Measure(string text, Font font)
@@ -531,12 +584,20 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         /// <summary>
-        /// The axis range: Minimum and Maximum where set, the data (of drawn series) rounded out to
-        /// a tick step where not, and 0 to 1 when there is nothing to go on.
+        /// The axis range: the newest zoom step if there is one, else Minimum and Maximum where set,
+        /// the data (of drawn series) rounded out to a tick step where not, and 0 to 1 when there is
+        /// nothing to go on.
         /// </summary>
         private static void FindRange(Chart chart, bool isX, out double min, out double max)
         {
             Axis axis = isX ? chart.ChartAreas[0].AxisX : chart.ChartAreas[0].AxisY;
+            List<double[]> views = axis.ScaleView.Views;
+            if (views.Count > 0)
+            {
+                min = views[views.Count - 1][0];
+                max = views[views.Count - 1][1];
+                return;
+            }
             min = axis.Minimum;
             max = axis.Maximum;
             if (!double.IsNaN(min) && !double.IsNaN(max) && max > min)

@@ -5,6 +5,7 @@
 // Most designer properties are only stored. See Chart.cs for what is really drawn.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
 
@@ -12,46 +13,38 @@ namespace System.Windows.Forms.DataVisualization.Charting
 {
     public enum GradientStyle
     {
-        None,
         Center
     }
 
     public enum IntervalAutoMode
     {
-        FixedCount,
         VariableCount
     }
 
     [Flags]
     public enum LabelAutoFitStyles
     {
-        None = 0,
         IncreaseFont = 1
     }
 
     public enum DateTimeIntervalType
     {
-        Auto,
         Number
     }
 
     public enum AxisEnabled
     {
-        Auto,
-        True,
         False
     }
 
     public enum TextOrientation
     {
-        Auto,
         Rotated270
     }
 
     public enum Docking
     {
-        Top,
-        Right
+        Top
     }
 
     public enum ChartColorPalette
@@ -102,14 +95,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             item.Chart = chart;
             base.InsertItem(index, item);
-            chart.Invalidate();
-        }
-
-        protected override void SetItem(int index, T item)
-        {
-            this[index].Chart = null;
-            item.Chart = chart;
-            base.SetItem(index, item);
             chart.Invalidate();
         }
 
@@ -166,10 +151,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         public ChartArea()
         {
-            AxisX = new Axis(this, true, false);
-            AxisY = new Axis(this, false, false);
-            AxisX2 = new Axis(this, true, true);
-            AxisY2 = new Axis(this, false, true);
+            AxisX = new Axis(this, true);
+            AxisY = new Axis(this, false);
+            AxisX2 = new Axis(this, true);
+            AxisY2 = new Axis(this, false);
             CursorX = new Cursor(this);
             CursorY = new Cursor(this);
         }
@@ -188,8 +173,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     /// <summary>
     /// One axis of a chart area. Minimum and Maximum are NaN until set; an unset end follows the
-    /// data. Only AxisX and AxisY are drawn; the secondary axes keep their settings, and an unset
-    /// secondary range follows its primary axis.
+    /// data. While ScaleView holds a zoom, the axis shows that range instead. Only AxisX and AxisY
+    /// are drawn; the secondary axes only keep their settings.
     /// </summary>
     public class Axis
     {
@@ -199,13 +184,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
         private string title = "";
 
         internal readonly bool IsX;
-        internal readonly bool IsSecondary;
 
-        internal Axis(ChartArea area, bool isX, bool isSecondary)
+        internal Axis(ChartArea area, bool isX)
         {
             this.area = area;
             IsX = isX;
-            IsSecondary = isSecondary;
+            ScaleView = new AxisScaleView(area);
         }
 
         public double Minimum
@@ -232,7 +216,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Grid MinorGrid { get; } = new Grid();
         public TickMark MajorTickMark { get; } = new TickMark();
         public TickMark MinorTickMark { get; } = new TickMark();
-        public AxisScaleView ScaleView { get; } = new AxisScaleView();
+        public AxisScaleView ScaleView { get; private set; }
         public AxisScrollBar ScrollBar { get; } = new AxisScrollBar();
         public Color LineColor { get; set; } = Color.Black;
         public Color InterlacedColor { get; set; }
@@ -258,7 +242,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             {
                 return double.NaN;
             }
-            return IsX ? layout.PixelToX(position, this) : layout.PixelToY(position, this);
+            return IsX ? layout.PixelToX(position) : layout.PixelToY(position);
         }
     }
 
@@ -278,19 +262,44 @@ namespace System.Windows.Forms.DataVisualization.Charting
     }
 
     /// <summary>
-    /// The view is always the axis's whole Minimum to Maximum: there is no user zoom, so the zoom
-    /// resets have nothing to undo.
+    /// The axis's zoom steps, each a range (minimum, maximum), the newest last. The chart adds one
+    /// for each drag across its plot; the axis shows the newest.
     /// </summary>
     public class AxisScaleView
     {
-        public DateTimeIntervalType SizeType { get; set; }
+        private readonly ChartArea area;
 
-        public void ZoomReset()
+        internal readonly List<double[]> Views = new List<double[]>();
+
+        internal AxisScaleView(ChartArea area)
         {
+            this.area = area;
         }
 
+        public DateTimeIntervalType SizeType { get; set; }
+
+        internal void Zoom(double minimum, double maximum)
+        {
+            Views.Add(new double[] { minimum, maximum });
+            area.Changed();
+        }
+
+        /// <summary>
+        /// Undoes the last zoom step.
+        /// </summary>
+        public void ZoomReset()
+        {
+            ZoomReset(1);
+        }
+
+        /// <summary>
+        /// Undoes this many zoom steps; 0 undoes them all.
+        /// </summary>
         public void ZoomReset(int numberOfViews)
         {
+            int count = numberOfViews == 0 ? Views.Count : Math.Min(numberOfViews, Views.Count);
+            Views.RemoveRange(Views.Count - count, count);
+            area.Changed();
         }
     }
 
@@ -461,12 +470,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         protected override void InsertItem(int index, DataPoint item)
         {
             base.InsertItem(index, item);
-            series.Changed();
-        }
-
-        protected override void SetItem(int index, DataPoint item)
-        {
-            base.SetItem(index, item);
             series.Changed();
         }
 

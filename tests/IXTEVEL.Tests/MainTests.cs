@@ -69,6 +69,36 @@ namespace IXTEVEL.Tests
         }
 
         /// <summary>
+        /// The ranges that chart1 shows: its X and Y values at the plot's edges.
+        /// </summary>
+        private static void Shows(FrmMain frm, double[] range)
+        {
+            RectangleF plot = frm.chart1.ComputeLayout().Plot;
+            Axis ax = frm.chart1.ChartAreas[0].AxisX, ay = frm.chart1.ChartAreas[0].AxisY;
+            double[] shown = { ax.PixelPositionToValue(plot.Left), ax.PixelPositionToValue(plot.Right),
+                ay.PixelPositionToValue(plot.Bottom), ay.PixelPositionToValue(plot.Top) };
+            for (int i = 0; i < 4; i++)
+                Assert.Equal(range[i], shown[i], 6);
+        }
+
+        /// <summary>
+        /// Drags across chart1 with this button, between these fractions of its plot's width and
+        /// height from the bottom left; returns the X and Y values at the drag's ends beforehand.
+        /// </summary>
+        private static double[] Drag(FrmMain frm, MouseButtons button, float from, float to)
+        {
+            RectangleF plot = frm.chart1.ComputeLayout().Plot;
+            Point a = new Point((int)(plot.Left + plot.Width * from), (int)(plot.Bottom - plot.Height * from));
+            Point b = new Point((int)(plot.Left + plot.Width * to), (int)(plot.Bottom - plot.Height * to));
+            Axis ax = frm.chart1.ChartAreas[0].AxisX, ay = frm.chart1.ChartAreas[0].AxisY;
+            double[] range = { ax.PixelPositionToValue(a.X), ax.PixelPositionToValue(b.X), ay.PixelPositionToValue(a.Y), ay.PixelPositionToValue(b.Y) };
+            Ui.Call(frm.chart1, "OnMouseDown", new MouseEventArgs(button, 1, a.X, a.Y, 0));
+            Ui.Call(frm.chart1, "OnMouseMove", new MouseEventArgs(button, 0, b.X, b.Y, 0));
+            Ui.Call(frm.chart1, "OnMouseUp", new MouseEventArgs(button, 1, b.X, b.Y, 0));
+            return range;
+        }
+
+        /// <summary>
         /// Starts a run and stops it from the UI thread once the condition holds.
         /// </summary>
         private static void RunUntil(FrmMain frm, Func<bool> condition, Action meanwhile = null)
@@ -287,12 +317,6 @@ namespace IXTEVEL.Tests
                 Series first = frm.chart1.Series[0], second = frm.chart1.Series[1];
                 Axis ax = frm.chart1.ChartAreas[0].AxisX, ay = frm.chart1.ChartAreas[0].AxisY;
 
-                // Zooming back does not throw and keeps the fitted axes.
-                double[] axes = { ax.Minimum, ax.Maximum, ay.Minimum, ay.Maximum };
-                foreach (string handler in new[] { "MnuZoomOut_Click", "MnuAuto_Click", "TolZoomOut_Click", "TolAuto_Click" })
-                    Ui.Click(frm, handler);
-                Assert.Equal(axes, new[] { ax.Minimum, ax.Maximum, ay.Minimum, ay.Maximum });
-
                 // The mouse position is shown in axis values.
                 Point pixel = Pixel(frm.chart1, first.Points[6]);
                 Ui.Call(frm, "chart1_MouseMove", frm.chart1, new MouseEventArgs(MouseButtons.None, 0, pixel.X, pixel.Y, 0));
@@ -330,6 +354,42 @@ namespace IXTEVEL.Tests
                 Assert.Equal(0, frm.GrdData.RowCount);
                 Ui.Click(frm, "TolStart_Click");
                 Assert.Equal(new[] { "Series1" }, frm.chart1.Series.Select(s => s.Name));
+            });
+        }
+
+        /// <summary>
+        /// A left-button drag zooms chart1 to the dragged span, each zoom on the last; Zoom out
+        /// undoes one, Auto display all of them.
+        /// </summary>
+        [Fact]
+        public void DragZoomsTheChartAndZoomOutAndAutoGoBack()
+        {
+            Ui.Run(() =>
+            {
+                FrmMain frm = Start();
+                Range(frm, "-3", "3", "1");
+                Ui.Click(frm, "TolStart_Click");
+                Axis ax = frm.chart1.ChartAreas[0].AxisX, ay = frm.chart1.ChartAreas[0].AxisY;
+                double[] full = { ax.Minimum, ax.Maximum, ay.Minimum, ay.Maximum };
+                Shows(frm, full);
+                Drag(frm, MouseButtons.Right, 0.2f, 0.8f);
+                Shows(frm, full);
+
+                double[] first = Drag(frm, MouseButtons.Left, 0.2f, 0.8f);
+                Assert.True(first[0] > full[0] && first[1] < full[1] && first[2] > full[2] && first[3] < full[3]);
+                Shows(frm, first);
+                // The program's own MouseDown handler still sees the press.
+                Assert.Equal(MouseButtons.Left, Ui.Get<MouseEventArgs>(frm, "MouCurrArg").Button);
+                double[] second = Drag(frm, MouseButtons.Left, 0.5f, 0.1f);
+                Shows(frm, new[] { second[1], second[0], second[3], second[2] });
+                Assert.True(second[1] > first[0] && second[0] < first[1]);
+
+                Ui.Click(frm, "MnuZoomOut_Click");
+                Shows(frm, first);
+                Drag(frm, MouseButtons.Left, 0.3f, 0.6f);
+                Ui.Click(frm, "MnuAuto_Click");
+                Shows(frm, full);
+                Assert.Equal(full, new[] { ax.Minimum, ax.Maximum, ay.Minimum, ay.Maximum });
             });
         }
 
