@@ -802,7 +802,7 @@ namespace IDA4Us
                 {
                     ShrSignalOutput = 15;
                 }
-                ShrTrigOutpVolt = Convert.ToInt16(TxtTrigOutpVolt.Text);
+                ShrTrigOutpVolt = Convert.ToInt16(Convert.ToDouble(TxtTrigOutpVolt.Text));
                 FlaDcOutput[0] =Convert.ToSingle(TxtDcOutA.Text);
                 FlaDcOutput[1] =Convert.ToSingle(TxtDcOutB.Text);
                 ShrDisplayMode = Convert.ToInt16 (CboDisplayMode.SelectedIndex);
@@ -820,6 +820,14 @@ namespace IDA4Us
             }
             catch (Exception)
             {
+                if (ShrLanguage == 0)
+                {
+                    MessageBox.Show("参数保存失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else
+                {
+                    MessageBox.Show("Failed to save the parameters!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 

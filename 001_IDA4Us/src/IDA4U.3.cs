@@ -1016,8 +1016,8 @@ namespace IDA4Us
 					FlaANegaCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle(TxtANegaCurrSlope[Convert.ToInt32(i)].Text);
 				}
 
-				// An exception in the checks, the conversions or SaveParam is swallowed by the
-				// empty catch, so no message is shown.
+				// An exception in the checks, the conversions or SaveParam is reported by the
+				// catch as a failed save.
 				SaveParam();
 
 				if (ShrLanguage == 0)
@@ -1031,6 +1031,14 @@ namespace IDA4Us
 			}
 			catch (Exception)
 			{
+				if (ShrLanguage == 0)
+				{
+					MessageBox.Show("参数保存失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				}
+				else
+				{
+					MessageBox.Show("Failed to save the parameters!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				}
 			}
 		}
 
@@ -1222,6 +1230,14 @@ namespace IDA4Us
 			}
 			catch (Exception)
 			{
+				if (ShrLanguage == 0)
+				{
+					MessageBox.Show("参数保存失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				}
+				else
+				{
+					MessageBox.Show("Failed to save the parameters!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				}
 			}
 		}
 

@@ -124,12 +124,15 @@ namespace IXTEVEL.Tests
                 Assert.Equal(250000f, ida.SamplingFrequency);
                 Assert.False(File.Exists(StrIni));
 
-                C<TextBox>(ida, "TxtTrigOutpVolt").Text = "3";
+                C<TextBox>(ida, "TxtTrigOutpVolt").Text = "3.0";
+                C<TextBox>(ida, "TxtSampPacket").Text = "10.5";
+                Ui.Click(ida, "BtnOk_Click");
+                C<TextBox>(ida, "TxtSampPacket").Text = "10000";
                 C<ComboBox>(ida, "CboGainA").SelectedIndex = 2;
                 C<RadioButton>(ida, "OptOutputModeB").Checked = true;
                 Ui.Click(ida, "BtnOk_Click");
                 Assert.Equal(new[] { "Sampling frequency is empty or non-digital, please modify!", "Sampling frequency range is 100-250000Hz, please modify!",
-                    "Trigger output voltage can only be 3 or 5V, please modify!", "Parameters are saved!" }, Ui.Messages);
+                    "Trigger output voltage can only be 3 or 5V, please modify!", "Failed to save the parameters!", "Parameters are saved!" }, Ui.Messages);
                 Assert.Equal(1000f, ida.SamplingFrequency);
                 Settings(ida, 15, 0, 0, 2, 0, 0, 1);
                 Assert.Equal(1.5f, XCDotNETAPI_usb1603.AOValue[2]);
@@ -277,10 +280,13 @@ namespace IXTEVEL.Tests
                 Ui.Click(ida, "BtnSaveDataA_Click");
                 C<TextBox>(ida, "TxtB1PosiCurrSlope").Text = "";
                 Ui.Click(ida, "BtnSaveDataB_Click");
-                Assert.Equal(new[] { "Gain x1 cannot be equal to 0, please modify!", "Gain x1 is empty or non-digital, please modify!" }, Ui.Messages);
+                C<TextBox>(ida, "TxtA1NegaVoltSlope").Text = "6553.6";
+                C<TextBox>(ida, "TxtAGain1Volt0Posi").Text = "32768.5";
+                Ui.Click(ida, "BtnSaveDataA_Click");
+                Assert.Equal(new[] { "Gain x1 cannot be equal to 0, please modify!", "Gain x1 is empty or non-digital, please modify!", "Failed to save the parameters!" }, Ui.Messages);
                 Assert.False(File.Exists(StrIni));
 
-                C<TextBox>(ida, "TxtA1NegaVoltSlope").Text = "6553.6";
+                C<TextBox>(ida, "TxtAGain1Volt0Posi").Text = "32768";
                 Ui.Click(ida, "BtnSaveDataA_Click");
                 C<TextBox>(ida, "TxtB1PosiCurrSlope").Text = "100";
                 C<TextBox>(ida, "TxtB1NegaCurrSlope").Text = "200";
