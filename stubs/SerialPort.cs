@@ -76,10 +76,6 @@ namespace System.IO.Ports
             }
         }
 
-        public void DiscardOutBuffer()
-        {
-        }
-
         public string ReadExisting()
         {
             lock (Received)

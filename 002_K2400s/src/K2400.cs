@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO.Ports;
 using System.Windows.Forms;
 
@@ -12,10 +13,9 @@ namespace K2400s
 
         private bool BlnConnect = false;            //自定义控件是否连接上了Keithley2400
         /// <summary>
-        /// Static, so every instance of the panel shares one port, and each new panel replaces it
-        /// in its constructor.
+        /// Each panel has its own port, created in its constructor.
         /// </summary>
-        static SerialPort K2400Port;         //声明一个串口    
+        private SerialPort K2400Port;         //声明一个串口    
         private string StrReceiver = "";             //接收到字符串
         private bool BlnBusy = false;               //遇到发送指令不返回数据的情况，为了控件其它函数的正常使用，设定忙标志及忙控制函数
         private bool BlnReadCom = false;            //该标志表示已经读到了串口数据的结尾
@@ -271,11 +271,12 @@ namespace K2400s
             BlnBusy = true;
             SendCommand(":SOUR:FUNC?" + "\r");
             Delay(1000);
-            // If nothing arrives within the wait, StrReceiver is empty and Substring throws
-            // ArgumentOutOfRangeException. The same holds for every query below that trims the
-            // trailing '\r'.
-            sSource = StrReceiver.Substring(0, StrReceiver.Length - 1);
             BlnBusy = false;
+            // If nothing arrives within the wait, StrReceiver is empty and -1 is returned. The
+            // same holds for every query below that trims the trailing '\r'.
+            if (StrReceiver == "")
+                return -1;
+            sSource = StrReceiver.Substring(0, StrReceiver.Length - 1);
             return 1;
         }
         public short SetResistance()
@@ -300,8 +301,10 @@ namespace K2400s
             BlnBusy = true;
             SendCommand(":Sens:Curr:Prot?\r");
             Delay(1000);
-            dCurrent = Convert.ToDouble(StrReceiver.Substring(0, StrReceiver.Length - 1));
             BlnBusy = false;
+            if (StrReceiver == "")
+                return -1;
+            dCurrent = Convert.ToDouble(StrReceiver.Substring(0, StrReceiver.Length - 1), CultureInfo.InvariantCulture);
             return 1;
         }
         public short SetLimitCurrent(double dCurrent)
@@ -310,7 +313,7 @@ namespace K2400s
                 return -1;
             StrReceiver = "";
             BlnBusy = true;
-            SendCommand(":Sens:Curr:Prot" + " " + dCurrent + "\r");
+            SendCommand(":Sens:Curr:Prot" + " " + dCurrent.ToString(CultureInfo.InvariantCulture) + "\r");
             Delay(100);
             BlnBusy = false;
             return 1;
@@ -323,8 +326,10 @@ namespace K2400s
             BlnBusy = true;
             SendCommand(":Sens:Volt:Prot?\r");
             Delay(1000);
-            dVoltage = Convert.ToDouble(StrReceiver.Substring(0, StrReceiver.Length - 1));
             BlnBusy = false;
+            if (StrReceiver == "")
+                return -1;
+            dVoltage = Convert.ToDouble(StrReceiver.Substring(0, StrReceiver.Length - 1), CultureInfo.InvariantCulture);
             return 1;
         }
         public short GetVoltageSourceValue(ref double dVoltage)
@@ -335,8 +340,10 @@ namespace K2400s
             BlnBusy = true;
             SendCommand(":Sour:VOLT?\r");
             Delay(1000);
-            dVoltage = Convert.ToDouble(StrReceiver.Substring(0, StrReceiver.Length - 1));
             BlnBusy = false;
+            if (StrReceiver == "")
+                return -1;
+            dVoltage = Convert.ToDouble(StrReceiver.Substring(0, StrReceiver.Length - 1), CultureInfo.InvariantCulture);
             return 1;
         }
         public short GetCurrentSourceValue(ref double dCurrent)
@@ -347,8 +354,10 @@ namespace K2400s
             BlnBusy = true;
             SendCommand(":Sour:CURR?\r");
             Delay(1000);
-            dCurrent = Convert.ToDouble(StrReceiver.Substring(0, StrReceiver.Length - 1));
             BlnBusy = false;
+            if (StrReceiver == "")
+                return -1;
+            dCurrent = Convert.ToDouble(StrReceiver.Substring(0, StrReceiver.Length - 1), CultureInfo.InvariantCulture);
             return 1;
         }
         public short GetTerminalMode(ref string sSource)
@@ -359,8 +368,10 @@ namespace K2400s
             BlnBusy = true;
             SendCommand(":route:terminals?" + "\r");
             Delay(1000);
-            sSource = StrReceiver.Substring(0, StrReceiver.Length - 1);
             BlnBusy = false;
+            if (StrReceiver == "")
+                return -1;
+            sSource = StrReceiver.Substring(0, StrReceiver.Length - 1);
             return 1;
         }
         public short SetUseFront()
@@ -407,7 +418,7 @@ namespace K2400s
                     MessageBox.Show("The effective range of NPLC values is 0.01~10!", "Prompt", MessageBoxButtons.OK);
                 return -1;
             }
-            SendCommand(":SENS:" + sVorC + ":NPLC" + " " + dValue + "\r");
+            SendCommand(":SENS:" + sVorC + ":NPLC" + " " + dValue.ToString(CultureInfo.InvariantCulture) + "\r");
             Delay(100);
             return 1;
         }
@@ -427,8 +438,10 @@ namespace K2400s
             BlnBusy = true;
             SendCommand(":SENS:" + sVorC + ":NPLC?" + "\r");
             Delay(1000);
-            dValue = Convert.ToDouble(StrReceiver.Substring(0, StrReceiver.Length - 1));
             BlnBusy = false;
+            if (StrReceiver == "")
+                return -1;
+            dValue = Convert.ToDouble(StrReceiver.Substring(0, StrReceiver.Length - 1), CultureInfo.InvariantCulture);
             return 1;
         }
         public short GetResistanceMode(ref string sSource)
@@ -439,8 +452,10 @@ namespace K2400s
             BlnBusy = true;
             SendCommand(":SYST:RSEN?" + "\r");
             Delay(1000);
-            sSource = StrReceiver.Substring(0, StrReceiver.Length - 1);
             BlnBusy = false;
+            if (StrReceiver == "")
+                return -1;
+            sSource = StrReceiver.Substring(0, StrReceiver.Length - 1);
             return 1;
         }
         public short Set2wire()
@@ -482,7 +497,7 @@ namespace K2400s
             BlnBusy = true;
             SendCommand(":TRIG:COUN" + " " + iSampPoint + "\r");
             Delay(100);
-            SendCommand(":TRIG:DEL" + " " + dSampInte + "\r");
+            SendCommand(":TRIG:DEL" + " " + dSampInte.ToString(CultureInfo.InvariantCulture) + "\r");
             Delay(100);
             BlnBusy = false;
             return 1;
@@ -518,14 +533,14 @@ namespace K2400s
                 }
                 StrReceiver = "";
                 BlnBusy = true;
-                SendCommand(":SENS:CURR:PROT" + " " + dLimit + "\r");
+                SendCommand(":SENS:CURR:PROT" + " " + dLimit.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(100);
                 // The fixed level and the sweep start are both set to dOutput, and the trigger
                 // count to 1. This way a single trigger sources dOutput whether or not sweep mode
                 // was left on by AutoMeasure.
-                SendCommand(":Sour:Volt" + " " + dOutput + "\r");
+                SendCommand(":Sour:Volt" + " " + dOutput.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(100);
-                SendCommand(":SOUR:VOLT:Start" + " " + dOutput + "\r");
+                SendCommand(":SOUR:VOLT:Start" + " " + dOutput.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(100);
                 SendCommand(":TRIG:COUN 1" + "\r");
                 Delay(100);
@@ -533,7 +548,7 @@ namespace K2400s
             }
             else if (RadCurrentSource.Checked)
             {
-                if (dLimit < 0.02)
+                if (dLimit < 0.2)
                 {
                     if (ShrLanguage == 0)
                         MessageBox.Show("Keithley" + StrKeithleyType + "的限制电压不得小于200毫伏！", "提示", MessageBoxButtons.OK);
@@ -543,11 +558,11 @@ namespace K2400s
                 }
                 StrReceiver = "";
                 BlnBusy = true;
-                SendCommand(":SENS:Volt:PROT" + " " + dLimit + "\r");
+                SendCommand(":SENS:Volt:PROT" + " " + dLimit.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(100);
-                SendCommand(":Sour:CURR" + " " + dOutput + "\r");
+                SendCommand(":Sour:CURR" + " " + dOutput.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(100);
-                SendCommand(":SOUR:CURR:Start" + " " + dOutput + "\r");
+                SendCommand(":SOUR:CURR:Start" + " " + dOutput.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(100);
                 SendCommand(":TRIG:COUN 1" + "\r");
                 Delay(100);
@@ -591,9 +606,11 @@ namespace K2400s
             // The wait is up to 100 s and ends early on the terminating '\r'.
             Delay(100000);
             BlnBusy = false;
+            if (StrReceiver == "")
+                return -1;
             string[] sTemp = StrReceiver.Split(',');
             // This takes the third comma-separated field of the READ? reply. A reply with fewer
-            // fields throws IndexOutOfRangeException.
+            // fields throws IndexOutOfRangeException, and no reply returns -1.
             sValue = sTemp[2];
             return 1;
         }
@@ -606,9 +623,11 @@ namespace K2400s
             SendCommand(":READ?" + "\r");
             Delay(100000);
             BlnBusy = false;
+            if (StrReceiver == "")
+                return -1;
             string[] sTemp = StrReceiver.Split(',');
             // This takes the second comma-separated field of the READ? reply. A reply with fewer
-            // than two fields throws IndexOutOfRangeException.
+            // than two fields throws IndexOutOfRangeException, and no reply returns -1.
             sValue = sTemp[1];
             return 1;
         }
@@ -657,21 +676,21 @@ namespace K2400s
                 Delay(100);
                 SendCommand(":SENS:FUNC" + " " + "'" + "CURR" + "'" + "\r");
                 Delay(100);
-                SendCommand(":SENS:CURR:PROT" + " " + dLimiCurr + "\r");
+                SendCommand(":SENS:CURR:PROT" + " " + dLimiCurr.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(100);
-                SendCommand(":SOUR:VOLT:Start" + " " + dStart + "\r");
+                SendCommand(":SOUR:VOLT:Start" + " " + dStart.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(200);
-                SendCommand(":SOUR:VOLT:STOP" + " " + dEnd + "\r");
+                SendCommand(":SOUR:VOLT:STOP" + " " + dEnd.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(200);
-                SendCommand(":SOUR:VOLT:STOP" + " " + dEnd + "\r");
+                SendCommand(":SOUR:VOLT:STOP" + " " + dEnd.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(200);
                 // Without this, a falling sweep would get a positive step. When dStart is not
                 // below dEnd, a minus sign is prefixed to the step. For example, start 5, end 0
                 // and interval 0.5 sends "-0.5", giving (5-0)/0.5+1 = 11 points.
                 if (dStart < dEnd)
-                    SendCommand(":SOUR:VOLT:STEP" + " " + dInterval + "\r");
+                    SendCommand(":SOUR:VOLT:STEP" + " " + dInterval.ToString(CultureInfo.InvariantCulture) + "\r");
                 else
-                    SendCommand(":SOUR:VOLT:STEP -" + dInterval + "\r");
+                    SendCommand(":SOUR:VOLT:STEP -" + dInterval.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(100);
                 SendCommand(":SOUR:VOLT:MODE SWE" + "\r");
                 Delay(100);
@@ -681,7 +700,7 @@ namespace K2400s
                 Delay(100);
                 SendCommand(":TRIG:COUN" + " " + iCount + "\r");
                 Delay(100);
-                SendCommand(":SOUR:DEL" + " " + dDelayTime + "\r");
+                SendCommand(":SOUR:DEL" + " " + dDelayTime.ToString(CultureInfo.InvariantCulture) + "\r");
                 Delay(100);
                 SendCommand(":OUTP ON" + "\r");
                 Delay(100);
@@ -700,6 +719,9 @@ namespace K2400s
             }
             catch (Exception)
             {
+                // The sweep left the output on, so it is switched off here too.
+                SendCommand(":OUTPUT OFF" + "\r");
+                Delay(100);
                 BlnBusy = false;
                 return -1;
             }
@@ -715,7 +737,6 @@ namespace K2400s
             if (K2400Port.IsOpen)
             {
                 K2400Port.Write(CommandString);
-                K2400Port.DiscardOutBuffer();
             }
         }
         //延时函数
@@ -866,6 +887,15 @@ namespace K2400s
         }
         private void BtnSet_Click(object sender, EventArgs e)
         {
+            double dValue;
+            if (!double.TryParse(TxtSourceValue.Text, out dValue) || !double.TryParse(TxtLimitValue.Text, out dValue))
+            {
+                if (ShrLanguage == 0)
+                    MessageBox.Show("输出或限制值为空或非数字，请修改！", "提示", MessageBoxButtons.OK);
+                else
+                    MessageBox.Show("The output or limit value is empty or non-numeric, please modify!", "Prompt", MessageBoxButtons.OK);
+                return;
+            }
             SetOutputAndLimit(Convert.ToDouble(TxtSourceValue.Text), Convert.ToDouble(TxtLimitValue.Text));
             RefreshOutputAndLimit();
         }

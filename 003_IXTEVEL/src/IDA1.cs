@@ -196,7 +196,6 @@ namespace IDA1U
             if (IDA1Port.IsOpen)
             {
                 IDA1Port.Write(CommandString);
-                IDA1Port.DiscardOutBuffer();
             }
         }
         //延时函数

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
@@ -299,8 +300,8 @@ namespace IMSUs
         private void ReadParameter()
         {
             LngZeroOffset = Convert.ToInt64(ReadCommand("PAR? ZERO"));
-            DblStartWaveLen = Convert.ToDouble(ReadCommand("PAR? START"));
-            DblMinStep = Convert.ToDouble(ReadCommand("PAR? STEP"));
+            DblStartWaveLen = Convert.ToDouble(ReadCommand("PAR? START"), CultureInfo.InvariantCulture);
+            DblMinStep = Convert.ToDouble(ReadCommand("PAR? STEP"), CultureInfo.InvariantCulture);
             ShrSpeed = Convert.ToInt16(ReadCommand("SPD?"));
             LngPosition = Convert.ToInt64(ReadCommand("POS?").Split(',')[0]);
         }
@@ -311,7 +312,7 @@ namespace IMSUs
                 return -1;
             short ShrResult = -1;
             BlnBusy = true;
-            if (ReadCommand("PAR ZERO " + lZeroOffset) == "OK" && ReadCommand("PAR START " + dStartWaveLen) == "OK")
+            if (ReadCommand("PAR ZERO " + lZeroOffset) == "OK" && ReadCommand("PAR START " + dStartWaveLen.ToString(CultureInfo.InvariantCulture)) == "OK")
                 ShrResult = 1;
             try
             {
@@ -358,7 +359,6 @@ namespace IMSUs
             if (IMSPort.IsOpen)
             {
                 IMSPort.Write(CommandString);
-                IMSPort.DiscardOutBuffer();
             }
         }
         //延时函数，收到以'\r'结尾的回复时提前返回

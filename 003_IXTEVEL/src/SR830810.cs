@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO.Ports;
 using System.Windows.Forms;
 
@@ -132,7 +133,7 @@ namespace SR830810s
                 SendCommand("OUTP? " + iIndex + "\r");
                 Delay(1000);
                 BlnBusy = false;
-                dValue = Convert.ToDouble(StrReceiver.Substring(0, StrReceiver.Length - 1));
+                dValue = Convert.ToDouble(StrReceiver.Substring(0, StrReceiver.Length - 1), CultureInfo.InvariantCulture);
                 return 1;
             }
             catch (Exception)
@@ -175,7 +176,6 @@ namespace SR830810s
             if (SRPort.IsOpen)
             {
                 SRPort.Write(CommandString);
-                SRPort.DiscardOutBuffer();
             }
         }
         //延时函数：收到以'\r'结尾的回复时提前返回

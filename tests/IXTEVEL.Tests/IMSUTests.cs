@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using _IXTEVEL;
@@ -42,8 +43,11 @@ namespace IXTEVEL.Tests
                     Assert.False(imsu.ConnectStatus);
                     Assert.Equal(-1, imsu.RunToWaveLen(10));
                 }
+                // A comma culture reads the parameters the same.
+                System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
                 imsu.ConnectPort(3);
                 Assert.True(imsu.ConnectStatus);
+                Assert.Equal(0.01, imsu.MinStep);
             });
         }
 

@@ -1,6 +1,8 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using K2400s;
 using Xunit;
@@ -12,6 +14,17 @@ namespace IXTEVEL.Tests
     /// </summary>
     public class K2400Tests
     {
+        /// <summary>
+        /// An instrument that no longer answers, as one unplugged.
+        /// </summary>
+        private class Silent : Stubs.IInstrument
+        {
+            public string Command(string line)
+            {
+                return null;
+            }
+        }
+
         private static K2400 Connected()
         {
             Form form = new Form();
@@ -51,6 +64,24 @@ namespace IXTEVEL.Tests
                 Assert.True(Ui.Get<RadioButton>(k2400, "RadVoltageSource").Checked && Ui.Get<RadioButton>(k2400, "Rad2wire").Checked && Ui.Get<RadioButton>(k2400, "RadFront").Checked);
                 Assert.Equal(new[] { "0", "0.000105" }, new[] { Ui.Get<TextBox>(k2400, "TxtSourceValue").Text, Ui.Get<TextBox>(k2400, "TxtLimitValue").Text });
                 Assert.Empty(Ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void EachPanelKeepsItsOwnPortAndAQueryLeftUnansweredFailsWithoutStayingBusy()
+        {
+            Ui.Run(() =>
+            {
+                K2400 k2400 = Connected();
+                new K2400();
+                k2400.OutputControl(true);
+                Assert.True(Stubs.Bench.SourceOn);
+
+                object port = Ui.Get<object>(k2400, "K2400Port");
+                port.GetType().GetField("Instrument", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(port, new Silent());
+                Ui.Click(k2400, "BtnSet_Click");
+                Assert.False(k2400.BusyStatus);
+                Assert.Equal("0", Ui.Get<TextBox>(k2400, "TxtSourceValue").Text);
             });
         }
 
@@ -107,6 +138,8 @@ namespace IXTEVEL.Tests
                 K2400 k2400 = Connected();
                 double dValue = 0;
                 Assert.Equal(-1, k2400.SetOutputAndLimit(2, 0));
+                Ui.Get<TextBox>(k2400, "TxtLimitValue").Text = "";
+                Ui.Click(k2400, "BtnSet_Click");
                 Ui.Get<TextBox>(k2400, "TxtSourceValue").Text = "2";
                 Ui.Get<TextBox>(k2400, "TxtLimitValue").Text = "0.00001";
                 Ui.Click(k2400, "BtnSet_Click");
@@ -122,7 +155,7 @@ namespace IXTEVEL.Tests
                 Assert.Equal(1E-05, dValue);
                 k2400.GetLimitVoltage(ref dValue);
                 Assert.Equal(5, dValue);
-                Assert.Equal(new[] { "Keithley2400的限制电流不得小于1.05微安！", "Keithley2400的限制电压不得小于200毫伏！" }, Ui.Messages);
+                Assert.Equal(new[] { "Keithley2400的限制电流不得小于1.05微安！", "输出或限制值为空或非数字，请修改！", "Keithley2400的限制电压不得小于200毫伏！" }, Ui.Messages);
             });
         }
 
@@ -196,6 +229,13 @@ namespace IXTEVEL.Tests
                 k2400.OutputControl(true);
                 k2400.ReadOneValue(ref sValue);
                 Near(5E-06, Fields(sValue)[0]);
+
+                // A comma culture changes neither the numbers sent nor those read back.
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                double dValue = 0;
+                k2400.SetOutputAndLimit(1.5, 1E-03);
+                k2400.GetVoltageSourceValue(ref dValue);
+                Assert.Equal(1.5, dValue);
             });
         }
 

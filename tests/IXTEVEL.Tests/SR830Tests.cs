@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -53,11 +54,15 @@ namespace IXTEVEL.Tests
                     Assert.True(sr.ConnectStatus);
                     Assert.Equal(c[1], sr.SRType);
                     Assert.False(sr.RealTimeRefresh);
+                    // A comma culture reads the reply the same.
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                    double DblValue = 0;
+                    Assert.Equal(1, sr.ReadOneValue(3, ref DblValue));
+                    Near(0.01 * Light(Stubs.Bench.Wavelength), DblValue);
 
                     // Nothing answers on COM9: the lock-in is disconnected and a run is refused.
                     sr.ConnectPort(9);
                     Assert.False(sr.ConnectStatus);
-                    double DblValue = 0;
                     Assert.Equal(-1, sr.ReadOneValue(3, ref DblValue));
                     Ui.Click(frmMain, "TolStart_Click");
                     Assert.Equal(new[] { "SR" + c[1] + " is not connected, please try again after connecting!" }, Ui.Messages);

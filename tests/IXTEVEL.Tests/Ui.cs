@@ -38,12 +38,6 @@ namespace IXTEVEL.Tests
             Answers.Clear();
             FileName = null;
             ColorChoice = Color.Empty;
-            // K2400 panels share one static serial port, which a panel's finalizer closes. A fresh
-            // panel takes the port over, so the panels of earlier tests are finalized now and not
-            // in the middle of this one.
-            new K2400s.K2400().Dispose();
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             Stubs.Bench.Reset();
             File.Copy(Path.Combine(Folder, "SysParam.shipped.ini"), Path.Combine(Folder, "SysParam.ini"), true);
             File.Delete(Path.Combine(Folder, "IDA4UParam.ini"));
