@@ -528,8 +528,8 @@ namespace _IXTEVEL
                 // at 1 gives 20; 0 to 10 at 3 gives 3.33, which becomes 3 + 1 = 4. An interval
                 // of 0 passes the checks in TolStart_Click, since 0
                 // is not greater than the range. The ratio is then infinite or NaN,
-                // Convert.ToInt32 throws, and the catch below ends the scan before any point is
-                // taken.
+                // Convert.ToInt32 throws, and the catch below reports it and ends the scan before
+                // any point is taken.
                 if ((SEnd - SStart) / SIntv == Convert.ToInt32((SEnd - SStart) / SIntv))
                 {
                     Cnt = Convert.ToInt32((SEnd - SStart) / SIntv);
@@ -693,19 +693,27 @@ namespace _IXTEVEL
                 // it to the grid and rescales the chart. Grid row ii matches WaveLenAry[ii].
                 for (ii = 0; ii <= Cnt; ii++)
                 {
-                    // A return value of -1 ends the scan at once. TxtCaliWavelen is then left
-                    // unchanged.
+                    // A return value of -1 ends the scan at once, halting IDA4 sampling.
+                    // TxtCaliWavelen is then left unchanged.
                     DisplayMode = frmMain.frm7IMS.IMSU.RunToWaveLen(WaveLenAry[ii]);
 
                     if (DisplayMode == -1)
                     {
+                        if (frmMain.ShrDataCollector == 4)
+                        {
+                            frmMain.frm7IDA4.IDAU4.StopSample();
+                        }
                         return;
                     }
 
                     // A stop requested during the move ends the scan before a reading is taken at
-                    // this wavelength.
+                    // this wavelength, and halts IDA4 sampling too.
                     if (frmMain.BlnIMSStopCommand)
                     {
+                        if (frmMain.ShrDataCollector == 4)
+                        {
+                            frmMain.frm7IDA4.IDAU4.StopSample();
+                        }
                         return;
                     }
                     switch (frmMain.ShrDataCollector)
@@ -858,9 +866,10 @@ namespace _IXTEVEL
                     }
                 }
 
-                // Only IDA4 in DisplayMode 1 reports the lowest-reading wavelength. Every other
-                // case reports the peak. The value is formatted with at most two decimals.
-                if (frmMain.ShrDataCollector == 4 && frmMain.frm7IDA4.IDAU4.DisplayMode == 1)
+                // Only IDA4 in a DisplayMode other than 0 reports the lowest-reading wavelength, as
+                // the loop tracks it. Every other case reports the peak. The value is formatted
+                // with at most two decimals.
+                if (frmMain.ShrDataCollector == 4 && frmMain.frm7IDA4.IDAU4.DisplayMode != 0)
                 {
                     TxtCaliWavelen.Text = MinEdgeW.ToString("0.##");
                 }
@@ -872,6 +881,15 @@ namespace _IXTEVEL
             catch (Exception ex)
             {
                 ex.Equals(null);
+
+                if (frmMain.ShrLanguage == 0)
+                {
+                    MessageBox.Show("扫描采样异常退出！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    MessageBox.Show("Scan sampling abnormal exit!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
             }
         }
 
@@ -1314,7 +1332,16 @@ namespace _IXTEVEL
                 }
 
                 // For the lock-in and IDA4 collectors, a "(V)" or "(A)" header is relabelled to
-                // the selected unit, matching the scaling applied to the values below.
+                // the selected unit, matching the scaling applied to the values below. Values under
+                // a header that already names another unit are in that unit and are not scaled.
+                if (strLine.IndexOf("(V)") == -1)
+                {
+                    uCoef = 1;
+                }
+                if (strLine.IndexOf("(A)") == -1)
+                {
+                    iCoef = 1;
+                }
                 if (frmMain.ShrDataCollector == 2 || frmMain.ShrDataCollector == 3 || frmMain.ShrDataCollector == 4)
                 {
                     strLine = strLine.Replace("(V)", "(" + CboVoltUnit.Text + ")");
@@ -1350,8 +1377,8 @@ namespace _IXTEVEL
                         else if (TempA[ii - 1] != "")
                         {
                             // Values are multiplied by the selected unit factor only when the
-                            // column header names voltage or current. Example: 0.002 in a voltage
-                            // column with "mV" selected becomes 2.
+                            // column header names voltage or current, in V or A in the file.
+                            // Example: 0.002 in a voltage column with "mV" selected becomes 2.
                             if (frmMain.ShrDataCollector == 2 || frmMain.ShrDataCollector == 3 || frmMain.ShrDataCollector == 4)
                             {
                                 if (GrdData.Columns[ii].HeaderText.IndexOf("电压") != -1 || GrdData.Columns[ii].HeaderText.IndexOf("Voltage") != -1 || GrdData.Columns[ii].HeaderText.IndexOf("voltage") != -1)

@@ -16,9 +16,9 @@ namespace IXTEVEL.Tests
     /// </summary>
     public class CalibrationTests
     {
-        private static FrmMain Start()
+        private static FrmMain Start(string collector = "1")
         {
-            MainClass.WriteToIni("DataCollector", "Index", "1", "SysParam.ini");
+            MainClass.WriteToIni("DataCollector", "Index", collector, "SysParam.ini");
             FrmMain frm = new FrmMain();
             frm.Show();
             return frm;
@@ -142,8 +142,37 @@ namespace IXTEVEL.Tests
             });
         }
 
+        /// <summary>
+        /// A scan that cannot go on: a grating move that the monochromator refuses (beyond its
+        /// travel) stops the 7IDA4's sampling, and a zero interval is reported.
+        /// </summary>
         [Fact]
-        public void DataSavesAsTextAndPngAndOpensBackAndZoomKeepsTheAxes()
+        public void AScanThatCannotGoOnStopsThe7IDA4SamplingAndIsReported()
+        {
+            Ui.Run(() =>
+            {
+                FrmMain frm = Start("4");
+                FrmCalibration cali = Open(frm);
+                cali.GrdScan.Rows[0].Cells[1].Value = "2000";
+                cali.GrdScan.Rows[1].Cells[1].Value = "2010";
+                cali.GrdScan.Rows[2].Cells[1].Value = "5";
+                Ui.Click(cali, "TolStart_Click");
+                Assert.False(frm.frm7IDA4.IDAU4.Busy);
+                Assert.Equal(0, cali.GrdData.RowCount);
+
+                cali.GrdScan.Rows[2].Cells[1].Value = "0";
+                Ui.Click(cali, "TolStart_Click");
+                Assert.Equal(new[] { "Scan sampling abnormal exit!" }, Ui.Messages);
+            });
+        }
+
+        /// <summary>
+        /// The lock-in's values are shown and saved in mV here, and open back in mV.
+        /// </summary>
+        [Theory]
+        [InlineData("1")]
+        [InlineData("2")]
+        public void DataSavesAsTextAndPngAndOpensBackAndZoomKeepsTheAxes(string collector)
         {
             Ui.Run(() =>
             {
@@ -151,7 +180,7 @@ namespace IXTEVEL.Tests
                 string png = Path.Combine(Ui.Folder, "CalibrationTests.png");
                 File.Delete(txt);
                 File.Delete(png);
-                FrmMain frm = Start();
+                FrmMain frm = Start(collector);
                 FrmCalibration cali = Open(frm);
                 Ui.Click(cali, "TolStart_Click");
                 string[] data = Data(cali);
