@@ -401,8 +401,8 @@ namespace _IXTEVEL
                     return;
                 }
 
-                //扫描间隔需小于波长范围
-                if (Convert.ToDouble(GrdScan.Rows[2].Cells[1].Value) > (Convert.ToDouble(GrdScan.Rows[1].Cells[1].Value) - Convert.ToDouble(GrdScan.Rows[0].Cells[1].Value)))
+                //扫描间隔需小于波长范围，起始与终止波长相同时只扫描该点
+                if (Convert.ToDouble(GrdScan.Rows[2].Cells[1].Value) > (Convert.ToDouble(GrdScan.Rows[1].Cells[1].Value) - Convert.ToDouble(GrdScan.Rows[0].Cells[1].Value)) && Convert.ToDouble(GrdScan.Rows[1].Cells[1].Value) != Convert.ToDouble(GrdScan.Rows[0].Cells[1].Value))
                 {
                     if (frmMain.ShrLanguage == 0)
                     {
@@ -411,6 +411,22 @@ namespace _IXTEVEL
                     else
                     {
                         MessageBox.Show(GrdScan.Rows[2].Cells[0].Value.ToString() + " setting too large!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    }
+
+                    GrdScan.Rows[2].Cells[1].Selected = true;
+                    return;
+                }
+
+                //扫描间隔需大于0
+                if (Convert.ToDouble(GrdScan.Rows[2].Cells[1].Value) <= 0)
+                {
+                    if (frmMain.ShrLanguage == 0)
+                    {
+                        MessageBox.Show(GrdScan.Rows[2].Cells[0].Value.ToString() + "设置过小!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    }
+                    else
+                    {
+                        MessageBox.Show(GrdScan.Rows[2].Cells[0].Value.ToString() + " setting too small!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
 
                     GrdScan.Rows[2].Cells[1].Selected = true;
@@ -525,11 +541,8 @@ namespace _IXTEVEL
 
                 // The point count comes from range / interval. An exact quotient is used as it
                 // is; otherwise it is rounded down and one more step is added. Example: -10 to 10
-                // at 1 gives 20; 0 to 10 at 3 gives 3.33, which becomes 3 + 1 = 4. An interval
-                // of 0 passes the checks in TolStart_Click, since 0
-                // is not greater than the range. The ratio is then infinite or NaN,
-                // Convert.ToInt32 throws, and the catch below reports it and ends the scan before
-                // any point is taken.
+                // at 1 gives 20; 0 to 10 at 3 gives 3.33, which becomes 3 + 1 = 4. Equal start and
+                // end give 0, a single point. TolStart_Click refuses an interval of 0 or less.
                 if ((SEnd - SStart) / SIntv == Convert.ToInt32((SEnd - SStart) / SIntv))
                 {
                     Cnt = Convert.ToInt32((SEnd - SStart) / SIntv);
@@ -1253,7 +1266,7 @@ namespace _IXTEVEL
 
         private void OpenTestData(string sFilePath)
         {
-            StreamReader sr;
+            StreamReader sr = null;
 
             int ii;
             int jj;
@@ -1421,6 +1434,19 @@ namespace _IXTEVEL
             catch (Exception ex)
             {
                 ex.Equals(null);
+
+                if (sr != null)
+                {
+                    sr.Close();
+                }
+                if (frmMain.ShrLanguage == 0)
+                {
+                    MessageBox.Show("文件打开失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    MessageBox.Show("File open failed!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
             }
         }
 
@@ -1485,6 +1511,15 @@ namespace _IXTEVEL
             catch (Exception ex)
             {
                 ex.Equals(null);
+
+                if (frmMain.ShrLanguage == 0)
+                {
+                    MessageBox.Show("文件保存失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    MessageBox.Show("File save failed!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
             }
         }
 
@@ -1544,6 +1579,17 @@ namespace _IXTEVEL
             catch (Exception ex)
             {
                 ex.Equals(null);
+
+                // The file is released and the failure reported.
+                sw.Close();
+                if (frmMain.ShrLanguage == 0)
+                {
+                    MessageBox.Show("文件保存失败！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    MessageBox.Show("File save failed!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
             }
         }
 

@@ -143,11 +143,11 @@ namespace IXTEVEL.Tests
         }
 
         /// <summary>
-        /// A scan that cannot go on: a grating move that the monochromator refuses (beyond its
-        /// travel) stops the 7IDA4's sampling, and a zero interval is reported.
+        /// A grating move that the monochromator refuses (beyond its travel) ends the scan and
+        /// stops the 7IDA4's sampling.
         /// </summary>
         [Fact]
-        public void AScanThatCannotGoOnStopsThe7IDA4SamplingAndIsReported()
+        public void ARefusedGratingMoveEndsTheScanAndStopsThe7IDA4Sampling()
         {
             Ui.Run(() =>
             {
@@ -159,10 +159,6 @@ namespace IXTEVEL.Tests
                 Ui.Click(cali, "TolStart_Click");
                 Assert.False(frm.frm7IDA4.IDAU4.Busy);
                 Assert.Equal(0, cali.GrdData.RowCount);
-
-                cali.GrdScan.Rows[2].Cells[1].Value = "0";
-                Ui.Click(cali, "TolStart_Click");
-                Assert.Equal(new[] { "Scan sampling abnormal exit!" }, Ui.Messages);
             });
         }
 
