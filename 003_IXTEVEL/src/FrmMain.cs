@@ -2594,6 +2594,7 @@ namespace _IXTEVEL
         {
             Int16 i;
             Int16 MinIndex = 0;
+            Int16 MinIndex2 = 0;
             DataGridViewTextBoxColumn C;
             try
             {
@@ -2611,13 +2612,21 @@ namespace _IXTEVEL
                 timer1.Enabled = true;
 
                 // The lowest free curve number from 1 to 20 becomes the new curve's number, color
-                // index and header number. If all 20 are taken, MinIndex stays 0.
+                // index and header number, and the next free one, MinIndex2, those of a second
+                // curve. If all 20 are taken, MinIndex stays 0.
                 for (i = 1; i < 21; i++)
                 {
                     if (!BlnFreqCurvName[i])
                     {
-                        MinIndex = i;
-                        break;
+                        if (MinIndex == 0)
+                        {
+                            MinIndex = i;
+                        }
+                        else
+                        {
+                            MinIndex2 = i;
+                            break;
+                        }
                     }
                 }
 
@@ -2681,30 +2690,30 @@ namespace _IXTEVEL
                             GrdData.Columns.Add(C);
 
                             // Outputs 2 and 3 record both channels, so a second series and a
-                            // second column pair, numbered MinIndex + 1, are added here for
+                            // second column pair, numbered MinIndex2, are added here for
                             // Sampling to fill.
                             if ((frm7IDA1.IDAU1.SignalOutput == 2 || frm7IDA1.IDAU1.SignalOutput == 3) && chart1.Series.Count != 100)
                             {
                                 if (ShrLanguage == 0)
                                 {
-                                    chart1.Series.Add("曲线" + (MinIndex + 1));
+                                    chart1.Series.Add("曲线" + MinIndex2);
                                 }
                                 else
                                 {
-                                    chart1.Series.Add("Series" + (MinIndex + 1));
+                                    chart1.Series.Add("Series" + MinIndex2);
                                 }
-                                BlnFreqCurvName[MinIndex + 1] = true;
-                                chart1.Series[chart1.Series.Count - 1].Color = System.Drawing.Color.FromArgb(IntCurvColor[(MinIndex + 1)]);
+                                BlnFreqCurvName[MinIndex2] = true;
+                                chart1.Series[chart1.Series.Count - 1].Color = System.Drawing.Color.FromArgb(IntCurvColor[MinIndex2]);
                                 chart1.Series[chart1.Series.Count - 1].ChartType = SeriesChartType.Line;
                                 C = new DataGridViewTextBoxColumn();
                                 if (ShrLanguage == 0)
                                 {
-                                    C.HeaderText = "曲线" + (MinIndex + 1) + "-波长(nm)";
+                                    C.HeaderText = "曲线" + MinIndex2 + "-波长(nm)";
                                     C.Width = 130;
                                 }
                                 else
                                 {
-                                    C.HeaderText = "Series" + (MinIndex + 1) + "-wavelength(nm)";
+                                    C.HeaderText = "Series" + MinIndex2 + "-wavelength(nm)";
                                     C.Width = 150;
                                 }
                                 C.SortMode = DataGridViewColumnSortMode.NotSortable;

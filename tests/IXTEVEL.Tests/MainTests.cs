@@ -358,6 +358,32 @@ namespace IXTEVEL.Tests
         }
 
         /// <summary>
+        /// A two-channel scan takes the two lowest free curve numbers, which need not be adjacent.
+        /// </summary>
+        [Fact]
+        public void BothChannelScanTakesTheFreeCurveNumbers()
+        {
+            Ui.Run(() =>
+            {
+                FrmMain frm = Start();
+                Range(frm, "-3", "3", "1");
+                Ui.Click(frm, "TolStart_Click");
+                Range(frm, "-1", "1", "1");
+                Ui.Click(frm, "TolStart_Click");
+                Down(frm, frm.chart1.Series[0], 0);
+                Ui.Click(frm, "MnuDelete_Click");
+                frm.frm7IDA1.IDAU1.SignalOutput = 2;
+                Ui.Click(frm, "TolStart_Click");
+
+                Assert.Equal(new[] { Complete, Complete, Complete }, Ui.Messages);
+                Assert.Equal(new[] { "Series2", "Series1", "Series3" }, frm.chart1.Series.Select(s => s.Name));
+                Assert.Equal(new[] { "No.", "Series2-wavelength(nm)", "Signal value", "Series1-wavelength(nm)", "Signal value", "Series3-wavelength(nm)", "Signal value" },
+                    frm.GrdData.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+                Assert.All(frm.chart1.Series, s => Assert.Equal(new double[] { -1, 0, 1 }, s.Points.Select(p => p.XValue)));
+            });
+        }
+
+        /// <summary>
         /// A left-button drag zooms chart1 to the dragged span, each zoom on the last; Zoom out
         /// undoes one, Auto display all of them.
         /// </summary>
