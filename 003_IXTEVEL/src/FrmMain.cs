@@ -1884,7 +1884,9 @@ namespace _IXTEVEL
                         BlnStabCurvName[ShrCurvIndex] = false;
                         for (i = 1; i < GrdData.Columns.Count; i++)
                         {
-                            if (GrdData.Columns[i].HeaderText == "曲线" + ShrCurvIndex + "-信号值" || GrdData.Columns[i].HeaderText == "Series" + ShrCurvIndex + "-signal value")
+                            // A stability header is the series name, "-" and the signal, voltage
+                            // or current with its unit.
+                            if (GrdData.Columns[i].HeaderText.StartsWith("曲线" + ShrCurvIndex + "-") || GrdData.Columns[i].HeaderText.StartsWith("Series" + ShrCurvIndex + "-"))
                             {
                                 GrdData.Columns.RemoveAt(i);
                                 break;
@@ -1941,7 +1943,7 @@ namespace _IXTEVEL
                             IntColumn = i + 1;
                             break;
                         }
-                        if (GrdData.Columns[i].HeaderText == "曲线" + IntCurvIndex + "-信号值" || GrdData.Columns[i].HeaderText == "Series" + IntCurvIndex + "-signal value")
+                        if (GrdData.Columns[i].HeaderText.StartsWith("曲线" + IntCurvIndex + "-") || GrdData.Columns[i].HeaderText.StartsWith("Series" + IntCurvIndex + "-"))
                         {
                             IntColumn = i;
                             break;
@@ -1955,10 +1957,10 @@ namespace _IXTEVEL
                             {
                                 for (j = 0; j < chart1.Series[i].Points.Count; j++)
                                 {
-                                    // The sign is flipped in place and grid row j is updated, so
-                                    // reversing twice restores the curve.
+                                    // The sign is flipped in place on the point and in grid row j,
+                                    // which keeps the full value, so reversing twice restores both.
                                     chart1.Series[i].Points[j].YValues[0] = chart1.Series[i].Points[j].YValues[0] * -1;
-                                    GrdData.Rows[j].Cells[IntColumn].Value = chart1.Series[i].Points[j].YValues[0];
+                                    GrdData.Rows[j].Cells[IntColumn].Value = Convert.ToDouble(GrdData.Rows[j].Cells[IntColumn].Value) * -1;
                                 }
                             }
                         }

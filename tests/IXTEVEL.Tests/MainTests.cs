@@ -384,6 +384,33 @@ namespace IXTEVEL.Tests
         }
 
         /// <summary>
+        /// The curve menu on the SR830's stability curves, whose headers carry the unit: a reverse
+        /// keeps the grid's full values, a delete takes the curve's column along.
+        /// </summary>
+        [Fact]
+        public void LockInStabilityCurvesReverseAndDeleteWithTheirColumns()
+        {
+            Ui.Run(() =>
+            {
+                FrmMain frm = Start("2");
+                Ui.Click(frm, "PicStability_Click");
+                RunUntil(frm, () => frm.chart1.Series.Count == 1 && frm.chart1.Series[0].Points.Count >= 3);
+                RunUntil(frm, () => frm.chart1.Series.Count == 2 && frm.chart1.Series[1].Points.Count >= frm.chart1.Series[0].Points.Count + 3);
+                Func<double[]> column = () => frm.GrdData.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDouble(r.Cells[2].Value)).ToArray();
+                double[] values = column();
+                Series second = frm.chart1.Series[1];
+
+                Down(frm, second, second.Points.Count - 1);
+                Ui.Click(frm, "MnuReverse_Click");
+                Assert.Equal(values.Select(v => -v), column());
+                Down(frm, second, second.Points.Count - 1);
+                Ui.Click(frm, "MnuDelete_Click");
+                Assert.Equal(new[] { "Series1" }, frm.chart1.Series.Select(s => s.Name));
+                Assert.Equal(new[] { "No.", "Series1-voltage(mV)" }, frm.GrdData.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+            });
+        }
+
+        /// <summary>
         /// A left-button drag zooms chart1 to the dragged span, each zoom on the last; Zoom out
         /// undoes one, Auto display all of them.
         /// </summary>
