@@ -1004,6 +1004,14 @@ namespace _IXTEVEL
             }
             catch (Exception)
             {
+                if (ShrLanguage == 0)
+                {
+                    MessageBox.Show(@"文件保存失败！", @"提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    MessageBox.Show(@"File save failed!", @"Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
             }
         }
         /// <summary>
@@ -1106,18 +1114,18 @@ namespace _IXTEVEL
                             string StrHeader = GrdData.Columns[i].HeaderText;
                             // The column kind is read from the header word, so headers must keep
                             // their voltage or current word.
-                            if (StrHeader.IndexOf("电压") != -1 || StrHeader.IndexOf("Voltage") != -1 || StrHeader.IndexOf("voltage") != -1)
+                            if (GrdData.Rows[j].Cells[i].Value != null && (StrHeader.IndexOf("电压") != -1 || StrHeader.IndexOf("Voltage") != -1 || StrHeader.IndexOf("voltage") != -1))
                             {
                                 StrLines[j + 3] = StrLines[j + 3] + (Convert.ToDouble(GrdData.Rows[j].Cells[i].Value) / p).ToString() + "\t";
                             }
-                            else if (StrHeader.IndexOf("电流") != -1 || StrHeader.IndexOf("Current") != -1 || StrHeader.IndexOf("current") != -1)
+                            else if (GrdData.Rows[j].Cells[i].Value != null && (StrHeader.IndexOf("电流") != -1 || StrHeader.IndexOf("Current") != -1 || StrHeader.IndexOf("current") != -1))
                             {
                                 StrLines[j + 3] = StrLines[j + 3] + (Convert.ToDouble(GrdData.Rows[j].Cells[i].Value) / k).ToString() + "\t";
                             }
                             else
                             {
-                                // Other columns are copied as they are. Empty cells of shorter
-                                // curves become empty fields.
+                                // Other columns are copied as they are. Empty cells, those of
+                                // shorter curves included, become empty fields.
                                 StrLines[j + 3] = StrLines[j + 3] + GrdData.Rows[j].Cells[i].Value?.ToString() + "\t";
                             }
                         }
@@ -1143,6 +1151,16 @@ namespace _IXTEVEL
             }
             catch (Exception)
             {
+                // The file is released and the curves stay unsaved.
+                sw.Close();
+                if (ShrLanguage == 0)
+                {
+                    MessageBox.Show(@"文件保存失败！", @"提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    MessageBox.Show(@"File save failed!", @"Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
             }
         }
         /// <summary>

@@ -304,6 +304,43 @@ namespace IXTEVEL.Tests
             });
         }
 
+        /// <summary>
+        /// With the SR830 a shorter curve saves and opens back with its own points only, and a save
+        /// that fails says so and leaves the file free for the next one.
+        /// </summary>
+        [Fact]
+        public void LockInDataSavesShorterCurvesAndSaysWhenASaveFails()
+        {
+            Ui.Run(() =>
+            {
+                string txt = Path.Combine(Ui.Folder, "MainTests.lockin.txt");
+                string bad = Path.Combine(Ui.Folder, "MainTests.lockin.bad.txt");
+                File.Delete(txt);
+                File.Delete(bad);
+                FrmMain frm = Start("2");
+                Range(frm, "-3", "3", "1");
+                Ui.Click(frm, "TolStart_Click");
+                Range(frm, "-1", "1", "1");
+                Ui.Click(frm, "TolStart_Click");
+                Func<string[]> xs = () => frm.chart1.Series.Select(s => string.Join(";", s.Points.Select(p => p.XValue))).ToArray();
+                string[] before = xs();
+                Ui.FileName = txt;
+                Ui.Click(frm, "MnuSave_Click");
+                Assert.Equal(new[] { "", "" }, File.ReadLines(txt).Last().Split('\t').Skip(2).Take(2));
+                Ui.FileName = txt;
+                Ui.Click(frm, "MnuOpen_Click");
+                Assert.Equal(before, xs());
+
+                frm.GrdData.Rows[0].Cells[2].Value = "x";
+                Ui.FileName = bad;
+                Ui.Click(frm, "MnuSave_Click");
+                Assert.Equal(new[] { Complete, Complete, "File save failed!" }, Ui.Messages);
+                frm.GrdData.Rows[0].Cells[2].Value = "1";
+                Ui.Call(frm, "SaveTestData", bad);
+                Assert.Equal("0.001", File.ReadLines(bad).ElementAt(3).Split('\t')[1]);
+            });
+        }
+
         [Fact]
         public void CurveMenuActsOnTheCurveUnderTheMouse()
         {
