@@ -44,7 +44,7 @@ namespace _IXTEVEL
         public Int16 ShrLanguage;
         /// <summary>
         /// Slot i is true while frequency curve number i is on the chart. Index 0 is unused.
-        /// MnuDeleteAll, OpenTestData and TolStart reset the whole array.
+        /// MnuDeleteAll, OpenTestData, TolStart and the panel switches reset the whole array.
         /// </summary>
         private bool[] BlnFreqCurvName = new bool[21];
         /// <summary>
@@ -658,6 +658,8 @@ namespace _IXTEVEL
                         GrdData.Rows.Clear();
                         // The data grid is cut back to its index column.
                         GrdData.ColumnCount = 1;
+                        BlnFreqCurvName = new bool[21];
+                        BlnStabCurvName = new bool[21];
                         PicFreqDomain.Image = Properties.Resources.Expand;
                         GrdFreqDomain.Visible = true;
                         PicStability.Image = Properties.Resources.Fold;
@@ -717,6 +719,8 @@ namespace _IXTEVEL
                         chart1.Series.Clear();
                         GrdData.Rows.Clear();
                         GrdData.ColumnCount = 1;
+                        BlnFreqCurvName = new bool[21];
+                        BlnStabCurvName = new bool[21];
                         PicStability.Image = Properties.Resources.Expand;
                         GrdStability.Visible = true;
                         GrdStability.Rows[0].Cells[0].Selected = false;
