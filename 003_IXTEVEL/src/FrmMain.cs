@@ -2236,9 +2236,10 @@ namespace _IXTEVEL
                         GrdFreqDomain.Rows[0].Cells[1].Selected = true;
                         return;
                     }
-                    // The interval may not exceed the span. For example, 400 to 500 with an
-                    // interval of 150 is rejected.
-                    if (Convert.ToDouble(GrdFreqDomain.Rows[2].Cells[1].Value) > Convert.ToDouble(GrdFreqDomain.Rows[1].Cells[1].Value) - Convert.ToDouble(GrdFreqDomain.Rows[0].Cells[1].Value))
+                    // The interval may not exceed the span, unless start equals end and the
+                    // scan is that single point. For example, 400 to 500 with an interval of 150
+                    // is rejected.
+                    if (Convert.ToDouble(GrdFreqDomain.Rows[2].Cells[1].Value) > Convert.ToDouble(GrdFreqDomain.Rows[1].Cells[1].Value) - Convert.ToDouble(GrdFreqDomain.Rows[0].Cells[1].Value) && Convert.ToDouble(GrdFreqDomain.Rows[1].Cells[1].Value) != Convert.ToDouble(GrdFreqDomain.Rows[0].Cells[1].Value))
                     {
                         if (ShrLanguage == 0)
                         {
@@ -2247,6 +2248,20 @@ namespace _IXTEVEL
                         else
                         {
                             MessageBox.Show(GrdFreqDomain.Rows[2].Cells[0].Value.ToString() + " setting too large!", @"Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        }
+                        GrdFreqDomain.Rows[2].Cells[1].Selected = true;
+                        return;
+                    }
+                    // The interval must be greater than 0.
+                    if (Convert.ToDouble(GrdFreqDomain.Rows[2].Cells[1].Value) <= 0)
+                    {
+                        if (ShrLanguage == 0)
+                        {
+                            MessageBox.Show(GrdFreqDomain.Rows[2].Cells[0].Value.ToString() + "设置过小!", @"提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        }
+                        else
+                        {
+                            MessageBox.Show(GrdFreqDomain.Rows[2].Cells[0].Value.ToString() + " setting too small!", @"Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                         GrdFreqDomain.Rows[2].Cells[1].Selected = true;
                         return;
