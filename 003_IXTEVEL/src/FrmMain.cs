@@ -2624,6 +2624,8 @@ namespace _IXTEVEL
             }
             catch (Exception)
             {
+                // A failed move or read ends the scan as failed in FreqDomaMeas.
+                throw;
             }
         }
         /// <summary>
@@ -2886,9 +2888,9 @@ namespace _IXTEVEL
                     }
                 }
 
-                // Sampling catches its own exceptions, so control returns here after a finished
-                // scan, a stop or an error alike. In each case the parameters are saved and the
-                // completion message is shown.
+                // Control returns here after a finished scan or a stop, and in both cases the
+                // parameters are saved and the completion message is shown. An error in Sampling
+                // goes to the catch below.
                 Sampling();
 
                 // The scan settings are persisted so FrmMain_Load restores them on the next start.
