@@ -1219,7 +1219,7 @@ namespace _IXTEVEL
         /// </summary>
         private void OpenTestData(string sFilePath)
         {
-            StreamReader sr;
+            StreamReader sr = null;
             int i, IntRow, IntSeries;
             string StrLine;
             string[] StrItems;
@@ -1509,6 +1509,10 @@ namespace _IXTEVEL
             }
             catch (Exception)
             {
+                if (sr != null)
+                {
+                    sr.Close();
+                }
             }
         }
         /// <summary>
