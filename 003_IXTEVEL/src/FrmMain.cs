@@ -241,7 +241,9 @@ namespace _IXTEVEL
                     StrTemp = StrTemp.Replace("Signal value", "信号值");
                     StrTemp = StrTemp.Replace("signal value", "信号值");
                     StrTemp = StrTemp.Replace("voltage", "电压");
+                    StrTemp = StrTemp.Replace("Voltage", "电压");
                     StrTemp = StrTemp.Replace("current", "电流");
+                    StrTemp = StrTemp.Replace("Current", "电流");
                     chart1.ChartAreas[0].AxisY.Title = StrTemp;
 
                     for (Int16 i = 0; i < chart1.Series.Count; i++)
@@ -261,7 +263,9 @@ namespace _IXTEVEL
                         StrTemp = StrTemp.Replace("Signal value", "信号值");
                         StrTemp = StrTemp.Replace("signal value", "信号值");
                         StrTemp = StrTemp.Replace("voltage", "电压");
+                        StrTemp = StrTemp.Replace("Voltage", "电压");
                         StrTemp = StrTemp.Replace("current", "电流");
+                        StrTemp = StrTemp.Replace("Current", "电流");
                         GrdData.Columns[i].HeaderText = StrTemp;
 
                         // Headers with "-波长" or "-信号值" are per-curve wavelength and stability
