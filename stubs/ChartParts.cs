@@ -123,10 +123,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         /// <summary>
-        /// Adds an empty series with this name and returns it.
+        /// Adds an empty series with this name and returns it. As on the real chart, a name that
+        /// a series already has is refused.
         /// </summary>
         public Series Add(string name)
         {
+            foreach (Series other in this)
+                if (other.Name == name)
+                    throw new ArgumentException("A series named '" + name + "' already exists.");
             Series series = new Series();
             series.Name = name;
             Add(series);
