@@ -1517,6 +1517,14 @@ namespace _IXTEVEL
                 {
                     sr.Close();
                 }
+                if (ShrLanguage == 0)
+                {
+                    MessageBox.Show(@"文件打开失败！", @"提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    MessageBox.Show(@"File open failed!", @"Prompt", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
             }
         }
         /// <summary>
