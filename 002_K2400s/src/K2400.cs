@@ -887,8 +887,8 @@ namespace K2400s
         }
         private void BtnSet_Click(object sender, EventArgs e)
         {
-            double dValue;
-            if (!double.TryParse(TxtSourceValue.Text, out dValue) || !double.TryParse(TxtLimitValue.Text, out dValue))
+            double dOutput, dLimit;
+            if (!double.TryParse(TxtSourceValue.Text, out dOutput) || !double.TryParse(TxtLimitValue.Text, out dLimit))
             {
                 if (ShrLanguage == 0)
                     MessageBox.Show("输出或限制值为空或非数字，请修改！", "提示", MessageBoxButtons.OK);
@@ -896,7 +896,7 @@ namespace K2400s
                     MessageBox.Show("The output or limit value is empty or non-numeric, please modify!", "Prompt", MessageBoxButtons.OK);
                 return;
             }
-            SetOutputAndLimit(Convert.ToDouble(TxtSourceValue.Text), Convert.ToDouble(TxtLimitValue.Text));
+            SetOutputAndLimit(dOutput, dLimit);
             RefreshOutputAndLimit();
         }
         private void RefreshOutputAndLimit()
