@@ -1,6 +1,6 @@
 // Stand-in for System.Windows.Forms.DataVisualization.Charting.Chart, because Mono's
 // System.Windows.Forms.DataVisualization throws NotImplementedException. Written from what
-// 003_IXTEVEL (FrmMain, FrmMain.Designer, FrmCalibration) needs, not from Microsoft's sources.
+// IXTEVEL (FrmMain, FrmMain.Designer, FrmCalibration) needs, not from Microsoft's sources.
 //
 // The chart draws the first chart area only: a legend of series names at the top, the plot area
 // placed by ChartArea.Position, the X and Y axes with major grid lines, tick labels and titles,

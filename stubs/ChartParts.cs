@@ -1,4 +1,4 @@
-// Stand-in for the parts of System.Windows.Forms.DataVisualization.Charting that 003_IXTEVEL uses
+// Stand-in for the parts of System.Windows.Forms.DataVisualization.Charting that IXTEVEL uses
 // (FrmMain, FrmMain.Designer, FrmCalibration): Mono's assembly throws NotImplementedException, so
 // this plain version is written from what those callers need. This file holds the chart elements,
 // their collections and enums; Chart.cs holds the control that lays them out, paints and hit-tests.
