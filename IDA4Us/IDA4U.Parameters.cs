@@ -23,18 +23,18 @@ namespace IDA4Us
             // leaving dSampData untouched.
             int i = 0;
             // 2048 bytes hold 1024 16-bit readings, low byte first.
-            int imm = 2048;
-            byte[] ReadBuffer = new byte[imm];
-            UInt64 rll = 0;
-            int j = 1024;
-            double[] sAD = new double[j];
+            int iSampPacket = 2048;
+            byte[] ReadBuffer = new byte[iSampPacket];
+            UInt64 lRtnLen = 0;
+            int iTmpSampLen = 1024;
+            double[] sAD = new double[iTmpSampLen];
             // Samples already queued are discarded, then the read waits ShrStabilizationTime
             // milliseconds. A negative settle time makes Convert.ToUInt32 throw.
             XCDotNETAPI_usb1603.ClearFIFO(g_hDevice);
             Delay(Convert.ToUInt32(ShrStabilizationTime));
-            if (XCDotNETAPI_usb1603.BULK_READ(g_hDevice, ReadBuffer, imm, ref rll))
+            if (XCDotNETAPI_usb1603.BULK_READ(g_hDevice, ReadBuffer, iSampPacket, ref lRtnLen))
             {
-                for (i = 0; i < j; i++)
+                for (i = 0; i < iTmpSampLen; i++)
                 {
                     sAD[i] = MakeWord(ReadBuffer[i * 2], ReadBuffer[i * 2 + 1]);
                     // Display mode 0 returns raw counts from 0 to 65535; any other mode converts
@@ -222,7 +222,7 @@ namespace IDA4Us
             XCDotNETAPI_usb1603.SetADPGA(g_hDevice);
             // Only the channel chosen by SignalOutput is sampled, which is why ReadAllData treats
             // every word in a block as that channel.
-            XCDotNETAPI_usb1603.SetADChanNum(g_hDevice, Convert.ToByte(1));
+            XCDotNETAPI_usb1603.SetADChanNum(g_hDevice, 1);
             XCDotNETAPI_usb1603.SetADFre(g_hDevice, FlaSampFreq);
             XCDotNETAPI_usb1603.SetADMode(g_hDevice, Convert.ToByte(ShrTriggerMode));
             XCDotNETAPI_usb1603.SetADClkSource(g_hDevice, 0);

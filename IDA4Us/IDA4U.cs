@@ -24,7 +24,7 @@ namespace IDA4Us
         /// Stays 0 until ConnectDevice runs. After that, OpenDevice's return value is kept even
         /// when it is -1.
         /// </summary>
-        private IntPtr g_hDevice= (IntPtr)0;
+        private IntPtr g_hDevice= IntPtr.Zero;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TabControl tabControl1;
@@ -224,7 +224,7 @@ namespace IDA4Us
         /// B.
         /// </summary>
         private byte[] BytGainList = new byte[16];
-        private float FlaSampFreq = (float)250000;
+        private float FlaSampFreq = 250000;
         private int IntSampPacket=10000;
 
         /// <summary>
@@ -511,7 +511,7 @@ namespace IDA4Us
             // or the loop reads past the buffer.
             int iSampPacket = 2048;
             Byte[] SampData=new byte[iSampPacket];
-            ulong StrRtnLen = 0;
+            ulong lRtnLen = 0;
             int iTmpSampLen = 1024;
             double dblMeanVal = 0;
             double[] sampleData = new double[iTmpSampLen];
@@ -528,7 +528,7 @@ namespace IDA4Us
                 // Convert.ToUInt16 throws OverflowException on a negative ShrStabilizationTime.
                 // The read then fails through the catch below, returning 0 and -1.
                 Delay(Convert.ToUInt16(ShrStabilizationTime));
-                if (usb1603DLL.XCDotNETAPI_usb1603.BULK_READ(g_hDevice, SampData, iSampPacket, ref StrRtnLen) == true)
+                if (usb1603DLL.XCDotNETAPI_usb1603.BULK_READ(g_hDevice, SampData, iSampPacket, ref lRtnLen) == true)
                 {
                     // convert data
                     for (i = 0; i < iTmpSampLen; i++)
