@@ -12,9 +12,9 @@ namespace IDA4Us
 		private void BtnAutoCaliA_Click(System.Object sender, System.EventArgs e)
 		{
 			short i;
-			short j = 0;
-			short k = 0;
-			short u = 0;
+			short ori_SignalOutput = 0;
+			short ori_SignalInput = 0;
+			short ori_DisplayMode = 0;
 			double[] uSetted = new double[16] { 3.6000, 1.8000, 0.9000, 0.4500, 0.2250, 0.1125, 0.0565, 0.0285, -3.6000, -1.8000, -0.9000, -0.4500, -0.2250, -0.1125, -0.0565, -0.0285 };
 			double[] iSetted = new double[16] { 3.6e-05, 1.8e-05, 9e-06, 4.5e-06, 2.25e-06, 1.125e-06, 5.65e-07, 2.85e-07, -3.6e-05, -1.8e-05, -9e-06, -4.5e-06, -2.25e-06, -1.125e-06, -5.65e-07, -2.85e-07 };
 			double[] uLimit = new double[16] { 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 };
@@ -29,7 +29,7 @@ namespace IDA4Us
 			float[] fltOriPosiC = new float[8];
 			float[] fltOriNegaC = new float[8];
 			short ori_TriggerMode = 1;
-			double[] lngSaveData = new double[100];
+			double[] dblSampData = new double[100];
 
 			try
 			{
@@ -60,43 +60,43 @@ namespace IDA4Us
 				BtnAutoCaliA.Enabled = false;
 				BlnCurrCali = true;
 
-				j = ShrSignalOutput;
-				k = ShrSignalInput[Convert.ToInt32(0)];
-				ori_GainA = BytGainList[Convert.ToInt32(6 + 8)];
-				ori_GainB = BytGainList[Convert.ToInt32(7 + 8)];
-				u = ShrDisplayMode;
+				ori_SignalOutput = ShrSignalOutput;
+				ori_SignalInput = ShrSignalInput[0];
+				ori_GainA = BytGainList[6 + 8];
+				ori_GainB = BytGainList[7 + 8];
+				ori_DisplayMode = ShrDisplayMode;
 				ori_TriggerMode = ShrTriggerMode;
 
 				ShrDisplayMode = 0;
 				ShrSignalOutput = 14;
 				ShrTriggerMode = 1;
-				BytGainList[Convert.ToInt32(6 + 8)] = 0;
+				BytGainList[6 + 8] = 0;
 
 				//首先保存采集卡A通道原始参数
 				for (i = 0; i < 8; i++)
 				{
-					intOri0V[Convert.ToInt32(i)] = IntAGainVolt0Posi[Convert.ToInt32(i)];
-					IntAGainVolt0Posi[Convert.ToInt32(i)] = 0;
-					TxtAGainVolt0Posi[Convert.ToInt32(i)].Text = "0";
+					intOri0V[i] = IntAGainVolt0Posi[i];
+					IntAGainVolt0Posi[i] = 0;
+					TxtAGainVolt0Posi[i].Text = "0";
 
-					intOri0C[Convert.ToInt32(i)] = IntAGainCurr0Posi[Convert.ToInt32(i)];
-					IntAGainCurr0Posi[Convert.ToInt32(i)] = 0;
-					TxtAGainCurr0Posi[Convert.ToInt32(i)].Text = "0";
+					intOri0C[i] = IntAGainCurr0Posi[i];
+					IntAGainCurr0Posi[i] = 0;
+					TxtAGainCurr0Posi[i].Text = "0";
 
-					fltOriPosiV[Convert.ToInt32(i)] = FlaAPosiVoltSlope[Convert.ToInt32(i)];
-					fltOriNegaV[Convert.ToInt32(i)] = FlaANegaVoltSlope[Convert.ToInt32(i)];
-					fltOriPosiC[Convert.ToInt32(i)] = FlaAPosiCurrSlope[Convert.ToInt32(i)];
-					fltOriNegaC[Convert.ToInt32(i)] = FlaANegaCurrSlope[Convert.ToInt32(i)];
+					fltOriPosiV[i] = FlaAPosiVoltSlope[i];
+					fltOriNegaV[i] = FlaANegaVoltSlope[i];
+					fltOriPosiC[i] = FlaAPosiCurrSlope[i];
+					fltOriNegaC[i] = FlaANegaCurrSlope[i];
 
-					TxtAPosiVoltSlope[Convert.ToInt32(i)].Text = "1";
-					TxtANegaVoltSlope[Convert.ToInt32(i)].Text = "1";
-					TxtAPosiCurrSlope[Convert.ToInt32(i)].Text = "1";
-					TxtANegaCurrSlope[Convert.ToInt32(i)].Text = "1";
+					TxtAPosiVoltSlope[i].Text = "1";
+					TxtANegaVoltSlope[i].Text = "1";
+					TxtAPosiCurrSlope[i].Text = "1";
+					TxtANegaCurrSlope[i].Text = "1";
 
-					FlaAPosiVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle(1);
-					FlaANegaVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle(1);
-					FlaAPosiCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle(1);
-					FlaANegaCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle(1);
+					FlaAPosiVoltSlope[i] = 1;
+					FlaANegaVoltSlope[i] = 1;
+					FlaAPosiCurrSlope[i] = 1;
+					FlaANegaCurrSlope[i] = 1;
 				}
 
 				//连接A通道，计算0V和0A位置
@@ -105,25 +105,25 @@ namespace IDA4Us
 				{
 					if (i < 8)
 					{
-						k2400.SetSignalSource(((short)0));
+						k2400.SetSignalSource(0);
 						k2400.SetOutputAndLimit(0, 1);
 						k2400.OutputControl(true);
-						ShrSignalInput[Convert.ToInt32(0)] = 0;
-						BytGainList[Convert.ToInt32(6 + 8)] = Convert.ToByte(i);
+						ShrSignalInput[0] = 0;
+						BytGainList[6 + 8] = Convert.ToByte(i);
 					}
 					else if (i >= 8)
 					{
-						k2400.SetSignalSource(((short)1));
+						k2400.SetSignalSource(1);
 						k2400.SetOutputAndLimit(0, 1);
 						k2400.OutputControl(true);
-						ShrSignalInput[Convert.ToInt32(0)] = 1;
-						BytGainList[Convert.ToInt32(6 + 8)] = Convert.ToByte(i - 8);
+						ShrSignalInput[0] = 1;
+						BytGainList[6 + 8] = Convert.ToByte(i - 8);
 					}
 
 					if (BlnCurrCali == false)
 					{
 						StopSample();
-						RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", true);
+						RestoreParam(ori_SignalOutput, ori_SignalInput, ori_GainA, ori_GainB, ori_DisplayMode, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", true);
 						k2400.OutputControl(false);
 						BtnAutoCaliA.Enabled = true;
 						return;
@@ -137,29 +137,29 @@ namespace IDA4Us
 					{
 						if (ShrLanguage == 0)
 						{
-							LblAInfo.Text = "开始计算电压模式下，" + LblAGain[Convert.ToInt32(i)].Text + "的0V位置";
+							LblAInfo.Text = "开始计算电压模式下，" + LblAGain[i].Text + "的0V位置";
 						}
 						else
 						{
-							LblAInfo.Text = "Start calculating the 0V position of " + LblAGain[Convert.ToInt32(i)].Text + " in voltage mode";
+							LblAInfo.Text = "Start calculating the 0V position of " + LblAGain[i].Text + " in voltage mode";
 						}
 
-						StrInfo[Convert.ToInt32(0)] = "开始计算电压模式下，" + LblAGain[Convert.ToInt32(i)].Text + "的0V位置";
-						StrInfo[Convert.ToInt32(1)] = "Start calculating the 0V position of " + LblAGain[Convert.ToInt32(i)].Text + " in voltage mode";
+						StrInfo[0] = "开始计算电压模式下，" + LblAGain[i].Text + "的0V位置";
+						StrInfo[1] = "Start calculating the 0V position of " + LblAGain[i].Text + " in voltage mode";
 					}
 					else
 					{
 						if (ShrLanguage == 0)
 						{
-							LblAInfo.Text = "开始计算电流模式下，" + LblAGain[Convert.ToInt32(i - 8)].Text + "的0A位置";
+							LblAInfo.Text = "开始计算电流模式下，" + LblAGain[i - 8].Text + "的0A位置";
 						}
 						else
 						{
-							LblAInfo.Text = "Start calculating the 0A position of " + LblAGain[Convert.ToInt32(i - 8)].Text + " in current mode";
+							LblAInfo.Text = "Start calculating the 0A position of " + LblAGain[i - 8].Text + " in current mode";
 						}
 
-						StrInfo[Convert.ToInt32(0)] = "开始计算电流模式下，" + LblAGain[Convert.ToInt32(i - 8)].Text + "的0A位置";
-						StrInfo[Convert.ToInt32(1)] = "Start calculating the 0A position of " + LblAGain[Convert.ToInt32(i - 8)].Text + " in current mode";
+						StrInfo[0] = "开始计算电流模式下，" + LblAGain[i - 8].Text + "的0A位置";
+						StrInfo[1] = "Start calculating the 0A position of " + LblAGain[i - 8].Text + " in current mode";
 					}
 
 					dblSaveData = 0;
@@ -168,27 +168,27 @@ namespace IDA4Us
 						if (BlnCurrCali == false)
 						{
 							StopSample();
-							RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", true);
+							RestoreParam(ori_SignalOutput, ori_SignalInput, ori_GainA, ori_GainB, ori_DisplayMode, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", true);
 							k2400.OutputControl(false);
 							BtnAutoCaliA.Enabled = true;
 							return;
 						}
 
-						ReadOneData(ref lngSaveData[Convert.ToInt32(n)]);
-						dblSaveData += lngSaveData[Convert.ToInt32(n)];
+						ReadOneData(ref dblSampData[n]);
+						dblSaveData += dblSampData[n];
 						Application.DoEvents();
 					}
 
 					dblSaveData /= 50;
 					if ((i <= 7))
 					{
-						IntAGainVolt0Posi[Convert.ToInt32(i)] = Convert.ToInt32(dblSaveData);
-						TxtAGainVolt0Posi[Convert.ToInt32(i)].Text = IntAGainVolt0Posi[Convert.ToInt32(i)].ToString();
+						IntAGainVolt0Posi[i] = Convert.ToInt32(dblSaveData);
+						TxtAGainVolt0Posi[i].Text = IntAGainVolt0Posi[i].ToString();
 					}
 					else
 					{
-						IntAGainCurr0Posi[Convert.ToInt32(i - 8)] = Convert.ToInt32(dblSaveData);
-						TxtAGainCurr0Posi[Convert.ToInt32(i - 8)].Text = IntAGainCurr0Posi[Convert.ToInt32(i - 8)].ToString();
+						IntAGainCurr0Posi[i - 8] = Convert.ToInt32(dblSaveData);
+						TxtAGainCurr0Posi[i - 8].Text = IntAGainCurr0Posi[i - 8].ToString();
 					}
 				}
 
@@ -196,40 +196,40 @@ namespace IDA4Us
 
 				for (i = 0; i < 16; i++)
 				{
-					k2400.SetSignalSource(((short)0));
-					k2400.SetOutputAndLimit(uSetted[Convert.ToInt32(i)], uLimit[Convert.ToInt32(i)]);
+					k2400.SetSignalSource(0);
+					k2400.SetOutputAndLimit(uSetted[i], uLimit[i]);
 					k2400.OutputControl(true);
-					ShrSignalInput[Convert.ToInt32(0)] = 0;
+					ShrSignalInput[0] = 0;
 
 					if ((i < 8))
 					{
-						BytGainList[Convert.ToInt32(6 + 8)] = Convert.ToByte(i);
+						BytGainList[6 + 8] = Convert.ToByte(i);
 
 						if (ShrLanguage == 0)
 						{
-							LblAInfo.Text = "开始计算" + LblAGain[Convert.ToInt32(i)].Text + "正电压斜率";
+							LblAInfo.Text = "开始计算" + LblAGain[i].Text + "正电压斜率";
 						}
 						else
 						{
-							LblAInfo.Text = "Start calculating the positive voltage slope of " + LblAGain[Convert.ToInt32(i)].Text;
+							LblAInfo.Text = "Start calculating the positive voltage slope of " + LblAGain[i].Text;
 						}
-						StrInfo[Convert.ToInt32(0)] = "开始计算" + LblAGain[Convert.ToInt32(i)].Text + "正电压斜率";
-						StrInfo[Convert.ToInt32(1)] = "Start calculating the positive voltage slope of " + LblAGain[Convert.ToInt32(i)].Text;
+						StrInfo[0] = "开始计算" + LblAGain[i].Text + "正电压斜率";
+						StrInfo[1] = "Start calculating the positive voltage slope of " + LblAGain[i].Text;
 					}
 					else
 					{
-						BytGainList[Convert.ToInt32(6 + 8)] = Convert.ToByte(i - 8);
+						BytGainList[6 + 8] = Convert.ToByte(i - 8);
 
 						if (ShrLanguage == 0)
 						{
-							LblAInfo.Text = "开始计算" + LblAGain[Convert.ToInt32(i - 8)].Text + "负电压斜率";
+							LblAInfo.Text = "开始计算" + LblAGain[i - 8].Text + "负电压斜率";
 						}
 						else
 						{
-							LblAInfo.Text = "Start calculating the negative voltage slope of " + LblAGain[Convert.ToInt32(i - 8)].Text;
+							LblAInfo.Text = "Start calculating the negative voltage slope of " + LblAGain[i - 8].Text;
 						}
-						StrInfo[Convert.ToInt32(0)] = "开始计算" + LblAGain[Convert.ToInt32(i - 8)].Text + "负电压斜率";
-						StrInfo[Convert.ToInt32(1)] = "Start calculating the negative voltage slope of " + LblAGain[Convert.ToInt32(i - 8)].Text;
+						StrInfo[0] = "开始计算" + LblAGain[i - 8].Text + "负电压斜率";
+						StrInfo[1] = "Start calculating the negative voltage slope of " + LblAGain[i - 8].Text;
 					}
 
 					DownParam();
@@ -242,27 +242,27 @@ namespace IDA4Us
 						if (BlnCurrCali == false)
 						{
 							StopSample();
-							RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", true);
+							RestoreParam(ori_SignalOutput, ori_SignalInput, ori_GainA, ori_GainB, ori_DisplayMode, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", true);
 							k2400.OutputControl(false);
 							BtnAutoCaliA.Enabled = true;
 							return;
 						}
 
-						ReadOneData(ref lngSaveData[Convert.ToInt32(n)]);
-						dblSaveData += lngSaveData[Convert.ToInt32(n)];
+						ReadOneData(ref dblSampData[n]);
+						dblSaveData += dblSampData[n];
 						Application.DoEvents();
 					}
 
 					dblSaveData /= 50;
 					if ((i < 8))
 					{
-						FlaAPosiVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle((dblSaveData - IntAGainVolt0Posi[Convert.ToInt32(i)]) / (uSetted[Convert.ToInt32(i)]));
-						TxtAPosiVoltSlope[Convert.ToInt32(i)].Text = FlaAPosiVoltSlope[Convert.ToInt32(i)].ToString("0.######");
+						FlaAPosiVoltSlope[i] = Convert.ToSingle((dblSaveData - IntAGainVolt0Posi[i]) / (uSetted[i]));
+						TxtAPosiVoltSlope[i].Text = FlaAPosiVoltSlope[i].ToString("0.######");
 					}
 					else
 					{
-						FlaANegaVoltSlope[Convert.ToInt32(i - 8)] = Convert.ToSingle((dblSaveData - IntAGainVolt0Posi[Convert.ToInt32(i - 8)]) / (uSetted[Convert.ToInt32(i)]));
-						TxtANegaVoltSlope[Convert.ToInt32(i - 8)].Text = FlaANegaVoltSlope[Convert.ToInt32(i - 8)].ToString("0.######");
+						FlaANegaVoltSlope[i - 8] = Convert.ToSingle((dblSaveData - IntAGainVolt0Posi[i - 8]) / (uSetted[i]));
+						TxtANegaVoltSlope[i - 8].Text = FlaANegaVoltSlope[i - 8].ToString("0.######");
 					}
 				}
 
@@ -270,42 +270,42 @@ namespace IDA4Us
 
 				for (i = 0; i < 16; i++)
 				{
-					k2400.SetSignalSource(((short)1));
-					k2400.SetOutputAndLimit(iSetted[Convert.ToInt32(i)], iLimit[Convert.ToInt32(i)]);
+					k2400.SetSignalSource(1);
+					k2400.SetOutputAndLimit(iSetted[i], iLimit[i]);
 					k2400.OutputControl(true);
-					ShrSignalInput[Convert.ToInt32(0)] = 1;
+					ShrSignalInput[0] = 1;
 
 					if ((i < 8))
 					{
-						BytGainList[Convert.ToInt32(6 + 8)] = Convert.ToByte(i);
+						BytGainList[6 + 8] = Convert.ToByte(i);
 
 						if (ShrLanguage == 0)
 						{
-							LblAInfo.Text = "开始计算" + LblAGain[Convert.ToInt32(i)].Text + "正电流斜率";
+							LblAInfo.Text = "开始计算" + LblAGain[i].Text + "正电流斜率";
 						}
 						else
 						{
-							LblAInfo.Text = "Start calculating the positive current slope of " + LblAGain[Convert.ToInt32(i)].Text;
+							LblAInfo.Text = "Start calculating the positive current slope of " + LblAGain[i].Text;
 						}
 
-						StrInfo[Convert.ToInt32(0)] = "开始计算" + LblAGain[Convert.ToInt32(i)].Text + "正电流斜率";
-						StrInfo[Convert.ToInt32(1)] = "Start calculating the positive current slope of " + LblAGain[Convert.ToInt32(i)].Text;
+						StrInfo[0] = "开始计算" + LblAGain[i].Text + "正电流斜率";
+						StrInfo[1] = "Start calculating the positive current slope of " + LblAGain[i].Text;
 					}
 					else
 					{
-						BytGainList[Convert.ToInt32(6 + 8)] = Convert.ToByte(i - 8);
+						BytGainList[6 + 8] = Convert.ToByte(i - 8);
 
 						if (ShrLanguage == 0)
 						{
-							LblAInfo.Text = "开始计算" + LblAGain[Convert.ToInt32(i - 8)].Text + "负电流斜率";
+							LblAInfo.Text = "开始计算" + LblAGain[i - 8].Text + "负电流斜率";
 						}
 						else
 						{
-							LblAInfo.Text = "Start calculating the negative current slope of " + LblAGain[Convert.ToInt32(i - 8)].Text;
+							LblAInfo.Text = "Start calculating the negative current slope of " + LblAGain[i - 8].Text;
 						}
 
-						StrInfo[Convert.ToInt32(0)] = "开始计算" + LblAGain[Convert.ToInt32(i - 8)].Text + "负电流斜率";
-						StrInfo[Convert.ToInt32(1)] = "Start calculating the negative current slope of " + LblAGain[Convert.ToInt32(i - 8)].Text;
+						StrInfo[0] = "开始计算" + LblAGain[i - 8].Text + "负电流斜率";
+						StrInfo[1] = "Start calculating the negative current slope of " + LblAGain[i - 8].Text;
 					}
 
 					DownParam();
@@ -318,27 +318,27 @@ namespace IDA4Us
 						if (BlnCurrCali == false)
 						{
 							StopSample();
-							RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", true);
+							RestoreParam(ori_SignalOutput, ori_SignalInput, ori_GainA, ori_GainB, ori_DisplayMode, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", true);
 							k2400.OutputControl(false);
 							BtnAutoCaliA.Enabled = true;
 							return;
 						}
 
-						ReadOneData(ref lngSaveData[Convert.ToInt32(n)]);
-						dblSaveData += lngSaveData[Convert.ToInt32(n)];
+						ReadOneData(ref dblSampData[n]);
+						dblSaveData += dblSampData[n];
 						Application.DoEvents();
 					}
 
 					dblSaveData /= 50;
 					if ((i < 8))
 					{
-						FlaAPosiCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle((dblSaveData - IntAGainCurr0Posi[Convert.ToInt32(i)]) / (iSetted[Convert.ToInt32(i)] * Math.Pow(10, 6)));
-						TxtAPosiCurrSlope[Convert.ToInt32(i)].Text = FlaAPosiCurrSlope[Convert.ToInt32(i)].ToString("0.######");
+						FlaAPosiCurrSlope[i] = Convert.ToSingle((dblSaveData - IntAGainCurr0Posi[i]) / (iSetted[i] * Math.Pow(10, 6)));
+						TxtAPosiCurrSlope[i].Text = FlaAPosiCurrSlope[i].ToString("0.######");
 					}
 					else
 					{
-						FlaANegaCurrSlope[Convert.ToInt32(i - 8)] = Convert.ToSingle((dblSaveData - IntAGainCurr0Posi[Convert.ToInt32(i - 8)]) / (iSetted[Convert.ToInt32(i)] * Math.Pow(10, 6)));
-						TxtANegaCurrSlope[Convert.ToInt32(i - 8)].Text = FlaANegaCurrSlope[Convert.ToInt32(i - 8)].ToString("0.######");
+						FlaANegaCurrSlope[i - 8] = Convert.ToSingle((dblSaveData - IntAGainCurr0Posi[i - 8]) / (iSetted[i] * Math.Pow(10, 6)));
+						TxtANegaCurrSlope[i - 8].Text = FlaANegaCurrSlope[i - 8].ToString("0.######");
 					}
 				}
 
@@ -346,7 +346,7 @@ namespace IDA4Us
 
 				StopSample();
 
-				RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", false);
+				RestoreParam(ori_SignalOutput, ori_SignalInput, ori_GainA, ori_GainB, ori_DisplayMode, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", false);
 
 				k2400.OutputControl(false);
 				BtnAutoCaliA.Enabled = true;
@@ -360,13 +360,13 @@ namespace IDA4Us
 					LblAInfo.Text = "Channel A calibration completed";
 				}
 
-				StrInfo[Convert.ToInt32(0)] = "通道A校准完成";
-				StrInfo[Convert.ToInt32(1)] = "Channel A calibration completed";
+				StrInfo[0] = "通道A校准完成";
+				StrInfo[1] = "Channel A calibration completed";
 			}
 			catch (Exception)
 			{
 				StopSample();
-				RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", true);
+				RestoreParam(ori_SignalOutput, ori_SignalInput, ori_GainA, ori_GainB, ori_DisplayMode, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "A", true);
 				k2400.OutputControl(false);
 				BtnAutoCaliA.Enabled = true;
 
@@ -379,17 +379,17 @@ namespace IDA4Us
 					LblAInfo.Text = "Channel A calibration has been forced out";
 				}
 
-				StrInfo[Convert.ToInt32(0)] = "通道A校准已强制退出";
-				StrInfo[Convert.ToInt32(1)] = "Channel A calibration has been forced out";
+				StrInfo[0] = "通道A校准已强制退出";
+				StrInfo[1] = "Channel A calibration has been forced out";
 			}
 		}
 
 		private void BtnAutoCaliB_Click(System.Object sender, System.EventArgs e)
 		{
 			short i;
-			short j = 0;
-			short k = 0;
-			short u = 0;
+			short ori_SignalOutput = 0;
+			short ori_SignalInput = 0;
+			short ori_DisplayMode = 0;
 			// Entries 0-7 are positive settings for gains 0-7, halving from one gain to the next.
 			// Entries 8-15 mirror them with negative sign, so entry i+8 uses the same gain as
 			// entry i.
@@ -409,7 +409,7 @@ namespace IDA4Us
 			float[] fltOriPosiC = new float[8];
 			float[] fltOriNegaC = new float[8];
 			short ori_TriggerMode = 1;
-			double[] lngSaveData = new double[100];
+			double[] dblSampData = new double[100];
 
 			try
 			{
@@ -447,22 +447,22 @@ namespace IDA4Us
 				// clear it.
 				BlnCurrCali = true;
 
-				// j, k, u and the ori_ values hold the settings this run changes. Every exit hands
+				// The ori_ values hold the settings this run changes. Every exit hands
 				// them to RestoreParam.
-				j = ShrSignalOutput;
-				k = ShrSignalInput[Convert.ToInt32(1)];
+				ori_SignalOutput = ShrSignalOutput;
+				ori_SignalInput = ShrSignalInput[1];
 				// Index 7+8 is the only gain entry the run rewrites. Both it and 6+8 are saved so
 				// RestoreParam can put them back.
-				ori_GainA = BytGainList[Convert.ToInt32(6 + 8)];
-				ori_GainB = BytGainList[Convert.ToInt32(7 + 8)];
-				u = ShrDisplayMode;
+				ori_GainA = BytGainList[6 + 8];
+				ori_GainB = BytGainList[7 + 8];
+				ori_DisplayMode = ShrDisplayMode;
 				ori_TriggerMode = ShrTriggerMode;
 
 
 				ShrDisplayMode = 0;
 				ShrSignalOutput = 15;
 				ShrTriggerMode = 1;
-				BytGainList[Convert.ToInt32(7 + 8)] = 0;
+				BytGainList[7 + 8] = 0;
 
 				//首先保存采集卡B通道原始参数
 				for (i = 0; i < 8; i++)
@@ -470,28 +470,28 @@ namespace IDA4Us
 					// Each gain's offsets are set to 0 and its slopes to 1 before any measurement,
 					// so the new values are measured against these. The originals are kept for
 					// restoring after a stop or error.
-					intOri0V[Convert.ToInt32(i)] = IntBGainVolt0Posi[Convert.ToInt32(i)];
-					IntBGainVolt0Posi[Convert.ToInt32(i)] = 0;
-					TxtBGainVolt0Posi[Convert.ToInt32(i)].Text = "0";
+					intOri0V[i] = IntBGainVolt0Posi[i];
+					IntBGainVolt0Posi[i] = 0;
+					TxtBGainVolt0Posi[i].Text = "0";
 
-					intOri0C[Convert.ToInt32(i)] = IntBGainCurr0Posi[Convert.ToInt32(i)];
-					IntBGainCurr0Posi[Convert.ToInt32(i)] = 0;
-					TxtBGainCurr0Posi[Convert.ToInt32(i)].Text = "0";
+					intOri0C[i] = IntBGainCurr0Posi[i];
+					IntBGainCurr0Posi[i] = 0;
+					TxtBGainCurr0Posi[i].Text = "0";
 
-					fltOriPosiV[Convert.ToInt32(i)] = FlaBPosiVoltSlope[Convert.ToInt32(i)];
-					fltOriNegaV[Convert.ToInt32(i)] = FlaBNegaVoltSlope[Convert.ToInt32(i)];
-					fltOriPosiC[Convert.ToInt32(i)] = FlaBPosiCurrSlope[Convert.ToInt32(i)];
-					fltOriNegaC[Convert.ToInt32(i)] = FlaBNegaCurrSlope[Convert.ToInt32(i)];
+					fltOriPosiV[i] = FlaBPosiVoltSlope[i];
+					fltOriNegaV[i] = FlaBNegaVoltSlope[i];
+					fltOriPosiC[i] = FlaBPosiCurrSlope[i];
+					fltOriNegaC[i] = FlaBNegaCurrSlope[i];
 
-					TxtBPosiVoltSlope[Convert.ToInt32(i)].Text = "1";
-					TxtBNegaVoltSlope[Convert.ToInt32(i)].Text = "1";
-					TxtBPosiCurrSlope[Convert.ToInt32(i)].Text = "1";
-					TxtBNegaCurrSlope[Convert.ToInt32(i)].Text = "1";
+					TxtBPosiVoltSlope[i].Text = "1";
+					TxtBNegaVoltSlope[i].Text = "1";
+					TxtBPosiCurrSlope[i].Text = "1";
+					TxtBNegaCurrSlope[i].Text = "1";
 
-					FlaBPosiVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle(1);
-					FlaBNegaVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle(1);
-					FlaBPosiCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle(1);
-					FlaBNegaCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle(1);
+					FlaBPosiVoltSlope[i] = 1;
+					FlaBNegaVoltSlope[i] = 1;
+					FlaBPosiCurrSlope[i] = 1;
+					FlaBNegaCurrSlope[i] = 1;
 				}
 
 				//连接B通道，计算0V和0A位置
@@ -502,19 +502,19 @@ namespace IDA4Us
 					// measure the 0 A offset in current mode, with the source set to 0.
 					if (i < 8)
 					{
-						k2400.SetSignalSource(((short)0));
+						k2400.SetSignalSource(0);
 						k2400.SetOutputAndLimit(0, 1);
 						k2400.OutputControl(true);
-						ShrSignalInput[Convert.ToInt32(1)] = 0;
-						BytGainList[Convert.ToInt32(7 + 8)] = Convert.ToByte(i);
+						ShrSignalInput[1] = 0;
+						BytGainList[7 + 8] = Convert.ToByte(i);
 					}
 					else if (i >= 8)
 					{
-						k2400.SetSignalSource(((short)1));
+						k2400.SetSignalSource(1);
 						k2400.SetOutputAndLimit(0, 1);
 						k2400.OutputControl(true);
-						ShrSignalInput[Convert.ToInt32(1)] = 1;
-						BytGainList[Convert.ToInt32(7 + 8)] = Convert.ToByte(i - 8);
+						ShrSignalInput[1] = 1;
+						BytGainList[7 + 8] = Convert.ToByte(i - 8);
 					}
 
 					// The stop flag is checked before sampling so a stop between passes ends the
@@ -524,7 +524,7 @@ namespace IDA4Us
 						StopSample();
 						// The last argument is true on every stop and error path and false only
 						// after a full run.
-						RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", true);
+						RestoreParam(ori_SignalOutput, ori_SignalInput, ori_GainA, ori_GainB, ori_DisplayMode, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", true);
 						k2400.OutputControl(false);
 						BtnAutoCaliB.Enabled = true;
 						return;
@@ -540,31 +540,31 @@ namespace IDA4Us
 					{
 						if (ShrLanguage == 0)
 						{
-							LblBInfo.Text = "开始计算电压模式下，" + LblBGain[Convert.ToInt32(i)].Text + "的0V位置";
+							LblBInfo.Text = "开始计算电压模式下，" + LblBGain[i].Text + "的0V位置";
 						}
 						else
 						{
-							LblBInfo.Text = "Start calculating the 0V position of " + LblBGain[Convert.ToInt32(i)].Text + " in voltage mode";
+							LblBInfo.Text = "Start calculating the 0V position of " + LblBGain[i].Text + " in voltage mode";
 						}
 
 						// StrInfo always gets both texts, Chinese at 2 and English at 3, whatever
 						// the current language.
-						StrInfo[Convert.ToInt32(2)] = "开始计算电压模式下，" + LblBGain[Convert.ToInt32(i)].Text + "的0V位置";
-						StrInfo[Convert.ToInt32(3)] = "Start calculating the 0V position of " + LblBGain[Convert.ToInt32(i)].Text + " in voltage mode";
+						StrInfo[2] = "开始计算电压模式下，" + LblBGain[i].Text + "的0V位置";
+						StrInfo[3] = "Start calculating the 0V position of " + LblBGain[i].Text + " in voltage mode";
 					}
 					else
 					{
 						if (ShrLanguage == 0)
 						{
-							LblBInfo.Text = "开始计算电流模式下，" + LblBGain[Convert.ToInt32(i - 8)].Text + "的0A位置";
+							LblBInfo.Text = "开始计算电流模式下，" + LblBGain[i - 8].Text + "的0A位置";
 						}
 						else
 						{
-							LblBInfo.Text = "Start calculating the 0A position of " + LblBGain[Convert.ToInt32(i - 8)].Text + " in current mode";
+							LblBInfo.Text = "Start calculating the 0A position of " + LblBGain[i - 8].Text + " in current mode";
 						}
 
-						StrInfo[Convert.ToInt32(2)] = "开始计算电流模式下，" + LblBGain[Convert.ToInt32(i - 8)].Text + "的0A位置";
-						StrInfo[Convert.ToInt32(3)] = "Start calculating the 0A position of " + LblBGain[Convert.ToInt32(i - 8)].Text + " in current mode";
+						StrInfo[2] = "开始计算电流模式下，" + LblBGain[i - 8].Text + "的0A位置";
+						StrInfo[3] = "Start calculating the 0A position of " + LblBGain[i - 8].Text + " in current mode";
 					}
 
 					dblSaveData = 0;
@@ -573,14 +573,14 @@ namespace IDA4Us
 						if (BlnCurrCali == false)
 						{
 							StopSample();
-							RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", true);
+							RestoreParam(ori_SignalOutput, ori_SignalInput, ori_GainA, ori_GainB, ori_DisplayMode, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", true);
 							k2400.OutputControl(false);
 							BtnAutoCaliB.Enabled = true;
 							return;
 						}
 
-						ReadOneData(ref lngSaveData[Convert.ToInt32(n)]);
-						dblSaveData += lngSaveData[Convert.ToInt32(n)];
+						ReadOneData(ref dblSampData[n]);
+						dblSaveData += dblSampData[n];
 						// Pumps the message loop so a Stop click can clear BlnCurrCali between
 						// readings. The flag is checked again before the next read.
 						Application.DoEvents();
@@ -592,13 +592,13 @@ namespace IDA4Us
 					{
 						// Convert.ToInt32 rounds halves to even. Example: 12.5 becomes 12 and 13.5
 						// becomes 14.
-						IntBGainVolt0Posi[Convert.ToInt32(i)] = Convert.ToInt32(dblSaveData);
-						TxtBGainVolt0Posi[Convert.ToInt32(i)].Text = IntBGainVolt0Posi[Convert.ToInt32(i)].ToString();
+						IntBGainVolt0Posi[i] = Convert.ToInt32(dblSaveData);
+						TxtBGainVolt0Posi[i].Text = IntBGainVolt0Posi[i].ToString();
 					}
 					else
 					{
-						IntBGainCurr0Posi[Convert.ToInt32(i - 8)] = Convert.ToInt32(dblSaveData);
-						TxtBGainCurr0Posi[Convert.ToInt32(i - 8)].Text = IntBGainCurr0Posi[Convert.ToInt32(i - 8)].ToString();
+						IntBGainCurr0Posi[i - 8] = Convert.ToInt32(dblSaveData);
+						TxtBGainCurr0Posi[i - 8].Text = IntBGainCurr0Posi[i - 8].ToString();
 					}
 				}
 
@@ -608,40 +608,40 @@ namespace IDA4Us
 				{
 					// Every slope pass sources voltage and reads in voltage mode. The offsets
 					// measured above must already be set, because each slope subtracts them.
-					k2400.SetSignalSource(((short)0));
-					k2400.SetOutputAndLimit(uSetted[Convert.ToInt32(i)], uLimit[Convert.ToInt32(i)]);
+					k2400.SetSignalSource(0);
+					k2400.SetOutputAndLimit(uSetted[i], uLimit[i]);
 					k2400.OutputControl(true);
-					ShrSignalInput[Convert.ToInt32(1)] = 0;
+					ShrSignalInput[1] = 0;
 
 					if ((i < 8))
 					{
-						BytGainList[Convert.ToInt32(7 + 8)] = Convert.ToByte(i);
+						BytGainList[7 + 8] = Convert.ToByte(i);
 
 						if (ShrLanguage == 0)
 						{
-							LblBInfo.Text = "开始计算" + LblBGain[Convert.ToInt32(i)].Text + "正电压斜率";
+							LblBInfo.Text = "开始计算" + LblBGain[i].Text + "正电压斜率";
 						}
 						else
 						{
-							LblBInfo.Text = "Start calculating the positive voltage slope of " + LblBGain[Convert.ToInt32(i)].Text;
+							LblBInfo.Text = "Start calculating the positive voltage slope of " + LblBGain[i].Text;
 						}
-						StrInfo[Convert.ToInt32(2)] = "开始计算" + LblBGain[Convert.ToInt32(i)].Text + "正电压斜率";
-						StrInfo[Convert.ToInt32(3)] = "Start calculating the positive voltage slope of " + LblBGain[Convert.ToInt32(i)].Text;
+						StrInfo[2] = "开始计算" + LblBGain[i].Text + "正电压斜率";
+						StrInfo[3] = "Start calculating the positive voltage slope of " + LblBGain[i].Text;
 					}
 					else
 					{
-						BytGainList[Convert.ToInt32(7 + 8)] = Convert.ToByte(i - 8);
+						BytGainList[7 + 8] = Convert.ToByte(i - 8);
 
 						if (ShrLanguage == 0)
 						{
-							LblBInfo.Text = "开始计算" + LblBGain[Convert.ToInt32(i - 8)].Text + "负电压斜率";
+							LblBInfo.Text = "开始计算" + LblBGain[i - 8].Text + "负电压斜率";
 						}
 						else
 						{
-							LblBInfo.Text = "Start calculating the negative voltage slope of " + LblBGain[Convert.ToInt32(i - 8)].Text;
+							LblBInfo.Text = "Start calculating the negative voltage slope of " + LblBGain[i - 8].Text;
 						}
-						StrInfo[Convert.ToInt32(2)] = "开始计算" + LblBGain[Convert.ToInt32(i - 8)].Text + "负电压斜率";
-						StrInfo[Convert.ToInt32(3)] = "Start calculating the negative voltage slope of " + LblBGain[Convert.ToInt32(i - 8)].Text;
+						StrInfo[2] = "开始计算" + LblBGain[i - 8].Text + "负电压斜率";
+						StrInfo[3] = "Start calculating the negative voltage slope of " + LblBGain[i - 8].Text;
 					}
 
 					DownParam();
@@ -654,14 +654,14 @@ namespace IDA4Us
 						if (BlnCurrCali == false)
 						{
 							StopSample();
-							RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", true);
+							RestoreParam(ori_SignalOutput, ori_SignalInput, ori_GainA, ori_GainB, ori_DisplayMode, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", true);
 							k2400.OutputControl(false);
 							BtnAutoCaliB.Enabled = true;
 							return;
 						}
 
-						ReadOneData(ref lngSaveData[Convert.ToInt32(n)]);
-						dblSaveData += lngSaveData[Convert.ToInt32(n)];
+						ReadOneData(ref dblSampData[n]);
+						dblSaveData += dblSampData[n];
 						Application.DoEvents();
 					}
 
@@ -670,16 +670,16 @@ namespace IDA4Us
 					{
 						// Voltage slope is counts per volt above this gain's 0 V offset. Example:
 						// an average of 1900 with offset 100 at 3.6 V gives 500.
-						FlaBPosiVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle((dblSaveData - IntBGainVolt0Posi[Convert.ToInt32(i)]) / (uSetted[Convert.ToInt32(i)]));
-						TxtBPosiVoltSlope[Convert.ToInt32(i)].Text = FlaBPosiVoltSlope[Convert.ToInt32(i)].ToString("0.######");
+						FlaBPosiVoltSlope[i] = Convert.ToSingle((dblSaveData - IntBGainVolt0Posi[i]) / (uSetted[i]));
+						TxtBPosiVoltSlope[i].Text = FlaBPosiVoltSlope[i].ToString("0.######");
 					}
 					else
 					{
 						// The offset comes from gain i-8 but the divisor is the negative setting
 						// at i, so readings below the offset still give a positive slope. Example:
 						// an average of -1700 with offset 100 at -3.6 V gives 500.
-						FlaBNegaVoltSlope[Convert.ToInt32(i - 8)] = Convert.ToSingle((dblSaveData - IntBGainVolt0Posi[Convert.ToInt32(i - 8)]) / (uSetted[Convert.ToInt32(i)]));
-						TxtBNegaVoltSlope[Convert.ToInt32(i - 8)].Text = FlaBNegaVoltSlope[Convert.ToInt32(i - 8)].ToString("0.######");
+						FlaBNegaVoltSlope[i - 8] = Convert.ToSingle((dblSaveData - IntBGainVolt0Posi[i - 8]) / (uSetted[i]));
+						TxtBNegaVoltSlope[i - 8].Text = FlaBNegaVoltSlope[i - 8].ToString("0.######");
 					}
 				}
 
@@ -688,42 +688,42 @@ namespace IDA4Us
 				for (i = 0; i < 16; i++)
 				{
 					// Current passes use the 0 A offsets from passes 8-15.
-					k2400.SetSignalSource(((short)1));
-					k2400.SetOutputAndLimit(iSetted[Convert.ToInt32(i)], iLimit[Convert.ToInt32(i)]);
+					k2400.SetSignalSource(1);
+					k2400.SetOutputAndLimit(iSetted[i], iLimit[i]);
 					k2400.OutputControl(true);
-					ShrSignalInput[Convert.ToInt32(1)] = 1;
+					ShrSignalInput[1] = 1;
 
 					if ((i < 8))
 					{
-						BytGainList[Convert.ToInt32(7 + 8)] = Convert.ToByte(i);
+						BytGainList[7 + 8] = Convert.ToByte(i);
 
 						if (ShrLanguage == 0)
 						{
-							LblBInfo.Text = "开始计算" + LblBGain[Convert.ToInt32(i)].Text + "正电流斜率";
+							LblBInfo.Text = "开始计算" + LblBGain[i].Text + "正电流斜率";
 						}
 						else
 						{
-							LblBInfo.Text = "Start calculating the positive current slope of " + LblBGain[Convert.ToInt32(i)].Text;
+							LblBInfo.Text = "Start calculating the positive current slope of " + LblBGain[i].Text;
 						}
 
-						StrInfo[Convert.ToInt32(2)] = "开始计算" + LblBGain[Convert.ToInt32(i)].Text + "正电流斜率";
-						StrInfo[Convert.ToInt32(3)] = "Start calculating the positive current slope of " + LblBGain[Convert.ToInt32(i)].Text;
+						StrInfo[2] = "开始计算" + LblBGain[i].Text + "正电流斜率";
+						StrInfo[3] = "Start calculating the positive current slope of " + LblBGain[i].Text;
 					}
 					else
 					{
-						BytGainList[Convert.ToInt32(7 + 8)] = Convert.ToByte(i - 8);
+						BytGainList[7 + 8] = Convert.ToByte(i - 8);
 
 						if (ShrLanguage == 0)
 						{
-							LblBInfo.Text = "开始计算" + LblBGain[Convert.ToInt32(i - 8)].Text + "负电流斜率";
+							LblBInfo.Text = "开始计算" + LblBGain[i - 8].Text + "负电流斜率";
 						}
 						else
 						{
-							LblBInfo.Text = "Start calculating the negative current slope of " + LblBGain[Convert.ToInt32(i - 8)].Text;
+							LblBInfo.Text = "Start calculating the negative current slope of " + LblBGain[i - 8].Text;
 						}
 
-						StrInfo[Convert.ToInt32(2)] = "开始计算" + LblBGain[Convert.ToInt32(i - 8)].Text + "负电流斜率";
-						StrInfo[Convert.ToInt32(3)] = "Start calculating the negative current slope of " + LblBGain[Convert.ToInt32(i - 8)].Text;
+						StrInfo[2] = "开始计算" + LblBGain[i - 8].Text + "负电流斜率";
+						StrInfo[3] = "Start calculating the negative current slope of " + LblBGain[i - 8].Text;
 					}
 
 					DownParam();
@@ -736,14 +736,14 @@ namespace IDA4Us
 						if (BlnCurrCali == false)
 						{
 							StopSample();
-							RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", true);
+							RestoreParam(ori_SignalOutput, ori_SignalInput, ori_GainA, ori_GainB, ori_DisplayMode, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", true);
 							k2400.OutputControl(false);
 							BtnAutoCaliB.Enabled = true;
 							return;
 						}
 
-						ReadOneData(ref lngSaveData[Convert.ToInt32(n)]);
-						dblSaveData += lngSaveData[Convert.ToInt32(n)];
+						ReadOneData(ref dblSampData[n]);
+						dblSaveData += dblSampData[n];
 						Application.DoEvents();
 					}
 
@@ -753,13 +753,13 @@ namespace IDA4Us
 						// Current settings are in amperes, so multiplying by 10^6 gives
 						// microamperes and the slope is counts per µA. Example: 36e-06 A becomes
 						// 36 µA, and an average 3600 above the zero offset gives a slope of 100.
-						FlaBPosiCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle((dblSaveData - IntBGainCurr0Posi[Convert.ToInt32(i)]) / (iSetted[Convert.ToInt32(i)] * Math.Pow(10, 6)));
-						TxtBPosiCurrSlope[Convert.ToInt32(i)].Text = FlaBPosiCurrSlope[Convert.ToInt32(i)].ToString("0.######");
+						FlaBPosiCurrSlope[i] = Convert.ToSingle((dblSaveData - IntBGainCurr0Posi[i]) / (iSetted[i] * Math.Pow(10, 6)));
+						TxtBPosiCurrSlope[i].Text = FlaBPosiCurrSlope[i].ToString("0.######");
 					}
 					else
 					{
-						FlaBNegaCurrSlope[Convert.ToInt32(i - 8)] = Convert.ToSingle((dblSaveData - IntBGainCurr0Posi[Convert.ToInt32(i - 8)]) / (iSetted[Convert.ToInt32(i)] * Math.Pow(10, 6)));
-						TxtBNegaCurrSlope[Convert.ToInt32(i - 8)].Text = FlaBNegaCurrSlope[Convert.ToInt32(i - 8)].ToString("0.######");
+						FlaBNegaCurrSlope[i - 8] = Convert.ToSingle((dblSaveData - IntBGainCurr0Posi[i - 8]) / (iSetted[i] * Math.Pow(10, 6)));
+						TxtBNegaCurrSlope[i - 8].Text = FlaBNegaCurrSlope[i - 8].ToString("0.######");
 					}
 				}
 
@@ -769,7 +769,7 @@ namespace IDA4Us
 
 				// Restoration runs even after success, so only the B offsets and slopes measured
 				// here are meant to remain changed.
-				RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", false);
+				RestoreParam(ori_SignalOutput, ori_SignalInput, ori_GainA, ori_GainB, ori_DisplayMode, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", false);
 
 
 				// The source output is switched off on every exit, so the meter is never left
@@ -786,15 +786,15 @@ namespace IDA4Us
 					LblBInfo.Text = "Channel B calibration completed";
 				}
 
-				StrInfo[Convert.ToInt32(2)] = "通道B校准完成";
-				StrInfo[Convert.ToInt32(3)] = "Channel B calibration completed";
+				StrInfo[2] = "通道B校准完成";
+				StrInfo[3] = "Channel B calibration completed";
 			}
 			catch (Exception)
 			{
 				// Any exception is handled like a stop: sampling ends, settings are restored,
 				// output goes off and the button comes back.
 				StopSample();
-				RestoreParam(j, k, ori_GainA, ori_GainB, u, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", true);
+				RestoreParam(ori_SignalOutput, ori_SignalInput, ori_GainA, ori_GainB, ori_DisplayMode, ori_TriggerMode, intOri0V, intOri0C, fltOriPosiV, fltOriNegaV, fltOriPosiC, fltOriNegaC, "B", true);
 				k2400.OutputControl(false);
 				BtnAutoCaliB.Enabled = true;
 
@@ -807,8 +807,8 @@ namespace IDA4Us
 					LblBInfo.Text = "Channel B calibration has been forced out";
 				}
 
-				StrInfo[Convert.ToInt32(2)] = "通道B校准已强制退出";
-				StrInfo[Convert.ToInt32(3)] = "Channel B calibration has been forced out";
+				StrInfo[2] = "通道B校准已强制退出";
+				StrInfo[3] = "Channel B calibration has been forced out";
 			}
 		}
 
@@ -846,160 +846,160 @@ namespace IDA4Us
 				// field failed.
 				for (i = 0; i < 8; i++)
 				{
-					if (!IsNumber(TxtAGainVolt0Posi[Convert.ToInt32(i)].Text))
+					if (!IsNumber(TxtAGainVolt0Posi[i].Text))
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (!IsNumber(TxtAGainCurr0Posi[Convert.ToInt32(i)].Text))
+					if (!IsNumber(TxtAGainCurr0Posi[i].Text))
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
 					// Zero offsets may be zero but not negative.
-					if (Convert.ToInt32(TxtAGainVolt0Posi[Convert.ToInt32(i)].Text) < 0)
+					if (Convert.ToInt32(TxtAGainVolt0Posi[i].Text) < 0)
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "不能为负数，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + "不能为负数，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " cannot be negative, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + " cannot be negative, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (Convert.ToInt32(TxtAGainCurr0Posi[Convert.ToInt32(i)].Text) < 0)
+					if (Convert.ToInt32(TxtAGainCurr0Posi[i].Text) < 0)
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "不能为负数，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + "不能为负数，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " cannot be negative, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + " cannot be negative, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (!IsNumber(TxtAPosiVoltSlope[Convert.ToInt32(i)].Text))
+					if (!IsNumber(TxtAPosiVoltSlope[i].Text))
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
 					// Slopes may be negative but not zero.
-					if (Convert.ToSingle(TxtAPosiVoltSlope[Convert.ToInt32(i)].Text) == 0)
+					if (Convert.ToSingle(TxtAPosiVoltSlope[i].Text) == 0)
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (!IsNumber(TxtANegaVoltSlope[Convert.ToInt32(i)].Text))
+					if (!IsNumber(TxtANegaVoltSlope[i].Text))
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (Convert.ToSingle(TxtANegaVoltSlope[Convert.ToInt32(i)].Text) == 0)
+					if (Convert.ToSingle(TxtANegaVoltSlope[i].Text) == 0)
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (!IsNumber(TxtAPosiCurrSlope[Convert.ToInt32(i)].Text))
+					if (!IsNumber(TxtAPosiCurrSlope[i].Text))
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (Convert.ToSingle(TxtAPosiCurrSlope[Convert.ToInt32(i)].Text) == 0)
+					if (Convert.ToSingle(TxtAPosiCurrSlope[i].Text) == 0)
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (!IsNumber(TxtANegaCurrSlope[Convert.ToInt32(i)].Text))
+					if (!IsNumber(TxtANegaCurrSlope[i].Text))
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (Convert.ToSingle(TxtANegaCurrSlope[Convert.ToInt32(i)].Text) == 0)
+					if (Convert.ToSingle(TxtANegaCurrSlope[i].Text) == 0)
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblAGain[Convert.ToInt32(i)].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblAGain[i].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
@@ -1008,12 +1008,12 @@ namespace IDA4Us
 				// Reached only when every field of every gain passed the checks.
 				for (i = 0; i < 8; i++)
 				{
-					IntAGainVolt0Posi[Convert.ToInt32(i)] = Convert.ToInt32(TxtAGainVolt0Posi[Convert.ToInt32(i)].Text);
-					IntAGainCurr0Posi[Convert.ToInt32(i)] = Convert.ToInt32(TxtAGainCurr0Posi[Convert.ToInt32(i)].Text);
-					FlaAPosiVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle(TxtAPosiVoltSlope[Convert.ToInt32(i)].Text);
-					FlaANegaVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle(TxtANegaVoltSlope[Convert.ToInt32(i)].Text);
-					FlaAPosiCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle(TxtAPosiCurrSlope[Convert.ToInt32(i)].Text);
-					FlaANegaCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle(TxtANegaCurrSlope[Convert.ToInt32(i)].Text);
+					IntAGainVolt0Posi[i] = Convert.ToInt32(TxtAGainVolt0Posi[i].Text);
+					IntAGainCurr0Posi[i] = Convert.ToInt32(TxtAGainCurr0Posi[i].Text);
+					FlaAPosiVoltSlope[i] = Convert.ToSingle(TxtAPosiVoltSlope[i].Text);
+					FlaANegaVoltSlope[i] = Convert.ToSingle(TxtANegaVoltSlope[i].Text);
+					FlaAPosiCurrSlope[i] = Convert.ToSingle(TxtAPosiCurrSlope[i].Text);
+					FlaANegaCurrSlope[i] = Convert.ToSingle(TxtANegaCurrSlope[i].Text);
 				}
 
 				// An exception in the checks, the conversions or SaveParam is reported by the
@@ -1050,158 +1050,158 @@ namespace IDA4Us
 			{
 				for (i = 0; i < 8; i++)
 				{
-					if (!IsNumber(TxtBGainVolt0Posi[Convert.ToInt32(i)].Text))
+					if (!IsNumber(TxtBGainVolt0Posi[i].Text))
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (!IsNumber(TxtBGainCurr0Posi[Convert.ToInt32(i)].Text))
+					if (!IsNumber(TxtBGainCurr0Posi[i].Text))
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (Convert.ToInt32(TxtBGainVolt0Posi[Convert.ToInt32(i)].Text) < 0)
+					if (Convert.ToInt32(TxtBGainVolt0Posi[i].Text) < 0)
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "不能为负数，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + "不能为负数，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " cannot be negative, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + " cannot be negative, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (Convert.ToInt32(TxtBGainCurr0Posi[Convert.ToInt32(i)].Text) < 0)
+					if (Convert.ToInt32(TxtBGainCurr0Posi[i].Text) < 0)
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "不能为负数，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + "不能为负数，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " cannot be negative, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + " cannot be negative, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (!IsNumber(TxtBPosiVoltSlope[Convert.ToInt32(i)].Text))
+					if (!IsNumber(TxtBPosiVoltSlope[i].Text))
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (Convert.ToSingle(TxtBPosiVoltSlope[Convert.ToInt32(i)].Text) == 0)
+					if (Convert.ToSingle(TxtBPosiVoltSlope[i].Text) == 0)
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (!IsNumber(TxtBNegaVoltSlope[Convert.ToInt32(i)].Text))
+					if (!IsNumber(TxtBNegaVoltSlope[i].Text))
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (Convert.ToSingle(TxtBNegaVoltSlope[Convert.ToInt32(i)].Text) == 0)
+					if (Convert.ToSingle(TxtBNegaVoltSlope[i].Text) == 0)
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (!IsNumber(TxtBPosiCurrSlope[Convert.ToInt32(i)].Text))
+					if (!IsNumber(TxtBPosiCurrSlope[i].Text))
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (Convert.ToSingle(TxtBPosiCurrSlope[Convert.ToInt32(i)].Text) == 0)
+					if (Convert.ToSingle(TxtBPosiCurrSlope[i].Text) == 0)
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (!IsNumber(TxtBNegaCurrSlope[Convert.ToInt32(i)].Text))
+					if (!IsNumber(TxtBNegaCurrSlope[i].Text))
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + "为空或非数字，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + " is empty or non-digital, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
 
-					if (Convert.ToSingle(TxtBNegaCurrSlope[Convert.ToInt32(i)].Text) == 0)
+					if (Convert.ToSingle(TxtBNegaCurrSlope[i].Text) == 0)
 					{
 						if (ShrLanguage == 0)
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + "不能等于0，请修改！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						else
 						{
-							MessageBox.Show(LblBGain[Convert.ToInt32(i)].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+							MessageBox.Show(LblBGain[i].Text + " cannot be equal to 0, please modify!", "Prompt", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						}
 						return;
 					}
@@ -1209,12 +1209,12 @@ namespace IDA4Us
 
 				for (i = 0; i < 8; i++)
 				{
-					IntBGainVolt0Posi[Convert.ToInt32(i)] = Convert.ToInt32(TxtBGainVolt0Posi[Convert.ToInt32(i)].Text);
-					IntBGainCurr0Posi[Convert.ToInt32(i)] = Convert.ToInt32(TxtBGainCurr0Posi[Convert.ToInt32(i)].Text);
-					FlaBPosiVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle(TxtBPosiVoltSlope[Convert.ToInt32(i)].Text);
-					FlaBNegaVoltSlope[Convert.ToInt32(i)] = Convert.ToSingle(TxtBNegaVoltSlope[Convert.ToInt32(i)].Text);
-					FlaBPosiCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle(TxtBPosiCurrSlope[Convert.ToInt32(i)].Text);
-					FlaBNegaCurrSlope[Convert.ToInt32(i)] = Convert.ToSingle(TxtBNegaCurrSlope[Convert.ToInt32(i)].Text);
+					IntBGainVolt0Posi[i] = Convert.ToInt32(TxtBGainVolt0Posi[i].Text);
+					IntBGainCurr0Posi[i] = Convert.ToInt32(TxtBGainCurr0Posi[i].Text);
+					FlaBPosiVoltSlope[i] = Convert.ToSingle(TxtBPosiVoltSlope[i].Text);
+					FlaBNegaVoltSlope[i] = Convert.ToSingle(TxtBNegaVoltSlope[i].Text);
+					FlaBPosiCurrSlope[i] = Convert.ToSingle(TxtBPosiCurrSlope[i].Text);
+					FlaBNegaCurrSlope[i] = Convert.ToSingle(TxtBNegaCurrSlope[i].Text);
 				}
 
 				SaveParam();
