@@ -746,15 +746,15 @@ namespace _IXTEVEL
         /// <summary>
         /// 运行时限制操作
         /// </summary>
-        public void RunningLimit(bool iEnabled)
+        public void RunningLimit(bool bEnabled)
         {
             // Called with false when a run starts and with true when it ends, so these controls
             // cannot change settings mid-run.
-            TolStart.Enabled = iEnabled;
-            GrdFreqDomain.Enabled = iEnabled;
-            MnuSysParam.Enabled = iEnabled;
-            CboVoltUnit.Enabled = iEnabled;
-            CboCurrUnit.Enabled = iEnabled;
+            TolStart.Enabled = bEnabled;
+            GrdFreqDomain.Enabled = bEnabled;
+            MnuSysParam.Enabled = bEnabled;
+            CboVoltUnit.Enabled = bEnabled;
+            CboCurrUnit.Enabled = bEnabled;
         }
         private void TolOpen_Click(object sender, EventArgs e)
         {
@@ -1496,7 +1496,7 @@ namespace _IXTEVEL
                                 DblY = Convert.ToDouble(StrItems[i - 1]);
                                 // Loaded stability points start at X = 1, while a live run plots
                                 // from 0.
-                                chart1.Series[IntSeries].Points.AddXY((double)(IntRow + 1), DblY);
+                                chart1.Series[IntSeries].Points.AddXY(IntRow + 1, DblY);
                                 IntSeries++;
                             }
                             else
@@ -2671,7 +2671,7 @@ namespace _IXTEVEL
                 // The lowest free curve number from 1 to 20 becomes the new curve's number, color
                 // index and header number, and the next free one, MinIndex2, those of a second
                 // curve. If all 20 are taken, MinIndex stays 0.
-                for (i = 1; i < 21; i++)
+                for (i = 1; i < BlnFreqCurvName.Length; i++)
                 {
                     if (!BlnFreqCurvName[i])
                     {
@@ -2958,7 +2958,7 @@ namespace _IXTEVEL
             Double CurrData = 0;
             int n;
             double dblMaxValue, dblMinValue, dblAverage;
-            double Num = 0;
+            double dblStability = 0;
             int m = 0;
             DataGridViewTextBoxColumn C;
             long k = 0;
@@ -3029,7 +3029,7 @@ namespace _IXTEVEL
                 // For 7IDA1 with both channels, two free numbers are taken, and they need not be
                 // adjacent: with 1 and 3 in use, the curves get 2 and 4. Every other case takes
                 // only the first free number.
-                for (i = 1; i < 21; i++)
+                for (i = 1; i < BlnStabCurvName.Length; i++)
                 {
                     if (!BlnStabCurvName[i])
                     {
@@ -3351,11 +3351,11 @@ namespace _IXTEVEL
                                     dblAverage = dblAverage / chart1.Series[chart1.Series.Count - 1].Points.Count;
                                     // Stability is (max - min) / (max + min), shown as a
                                     // percentage: max 102 and min 98 give 4 / 200, shown as
-                                    // "2.000%". When the average is 0 the ratio is skipped and Num
-                                    // keeps the value it last held.
+                                    // "2.000%". When the average is 0 the ratio is skipped and
+                                    // dblStability keeps the value it last held.
                                     if (dblAverage != 0)
                                     {
-                                        Num = (dblMaxValue - dblMinValue) / (dblMaxValue + dblMinValue);
+                                        dblStability = (dblMaxValue - dblMinValue) / (dblMaxValue + dblMinValue);
                                     }
 
                                     // Rows 0 to 4 hold the channel A statistics and rows 5 to 9
@@ -3364,7 +3364,7 @@ namespace _IXTEVEL
                                     GrdStability.Rows[1].Cells[1].Value = dblMinValue.ToString();
                                     GrdStability.Rows[2].Cells[1].Value = dblAverage.ToString("0.000");
                                     GrdStability.Rows[3].Cells[1].Value = ReadChlA.ToString();
-                                    GrdStability.Rows[4].Cells[1].Value = Num.ToString("0.000%");
+                                    GrdStability.Rows[4].Cells[1].Value = dblStability.ToString("0.000%");
                                 }
                                 else
                                 {
@@ -3387,14 +3387,14 @@ namespace _IXTEVEL
                                     dblAverage = dblAverage / chart1.Series[chart1.Series.Count - 1].Points.Count;
                                     if (dblAverage != 0)
                                     {
-                                        Num = (dblMaxValue - dblMinValue) / (dblMaxValue + dblMinValue);
+                                        dblStability = (dblMaxValue - dblMinValue) / (dblMaxValue + dblMinValue);
                                     }
 
                                     GrdStability.Rows[5].Cells[1].Value = dblMaxValue.ToString();
                                     GrdStability.Rows[6].Cells[1].Value = dblMinValue.ToString();
                                     GrdStability.Rows[7].Cells[1].Value = dblAverage.ToString("0.000");
                                     GrdStability.Rows[8].Cells[1].Value = ReadChlB.ToString();
-                                    GrdStability.Rows[9].Cells[1].Value = Num.ToString("0.000%");
+                                    GrdStability.Rows[9].Cells[1].Value = dblStability.ToString("0.000%");
                                 }
                                 m++;
                             }
@@ -3422,14 +3422,14 @@ namespace _IXTEVEL
                                 dblAverage = dblAverage / chart1.Series[chart1.Series.Count - 2].Points.Count;
                                 if (dblAverage != 0)
                                 {
-                                    Num = (dblMaxValue - dblMinValue) / (dblMaxValue + dblMinValue);
+                                    dblStability = (dblMaxValue - dblMinValue) / (dblMaxValue + dblMinValue);
                                 }
 
                                 GrdStability.Rows[0].Cells[1].Value = dblMaxValue.ToString();
                                 GrdStability.Rows[1].Cells[1].Value = dblMinValue.ToString();
                                 GrdStability.Rows[2].Cells[1].Value = dblAverage.ToString("0.000");
                                 GrdStability.Rows[3].Cells[1].Value = ReadChlA.ToString();
-                                GrdStability.Rows[4].Cells[1].Value = Num.ToString("0.000%");
+                                GrdStability.Rows[4].Cells[1].Value = dblStability.ToString("0.000%");
 
                                 //第二条线
                                 chart1.Series[chart1.Series.Count - 1].Points.AddXY(Convert.ToDouble(m), Convert.ToDouble(ReadChlB));
@@ -3447,13 +3447,13 @@ namespace _IXTEVEL
                                 dblAverage = dblAverage / chart1.Series[chart1.Series.Count - 1].Points.Count;
                                 if (dblAverage != 0)
                                 {
-                                    Num = (dblMaxValue - dblMinValue) / (dblMaxValue + dblMinValue);
+                                    dblStability = (dblMaxValue - dblMinValue) / (dblMaxValue + dblMinValue);
                                 }
                                 GrdStability.Rows[5].Cells[1].Value = dblMaxValue.ToString();
                                 GrdStability.Rows[6].Cells[1].Value = dblMinValue.ToString();
                                 GrdStability.Rows[7].Cells[1].Value = dblAverage.ToString("0.000");
                                 GrdStability.Rows[8].Cells[1].Value = ReadChlB.ToString();
-                                GrdStability.Rows[9].Cells[1].Value = Num.ToString("0.000%");
+                                GrdStability.Rows[9].Cells[1].Value = dblStability.ToString("0.000%");
                             }
                             break;
 
@@ -3494,13 +3494,13 @@ namespace _IXTEVEL
                             dblAverage = dblAverage / chart1.Series[chart1.Series.Count - 1].Points.Count;
                             if (dblAverage != 0)
                             {
-                                Num = (dblMaxValue - dblMinValue) / (dblMaxValue + dblMinValue);
+                                dblStability = (dblMaxValue - dblMinValue) / (dblMaxValue + dblMinValue);
                             }
                             GrdStability.Rows[0].Cells[1].Value = dblMaxValue.ToString("0.000");
                             GrdStability.Rows[1].Cells[1].Value = dblMinValue.ToString("0.000");
                             GrdStability.Rows[2].Cells[1].Value = dblAverage.ToString("0.000");
                             GrdStability.Rows[3].Cells[1].Value = CurrData.ToString("0.000");
-                            GrdStability.Rows[4].Cells[1].Value = Num.ToString("0.000%");
+                            GrdStability.Rows[4].Cells[1].Value = dblStability.ToString("0.000%");
                             m++;
                             break;
 
@@ -3541,7 +3541,7 @@ namespace _IXTEVEL
                             dblAverage = dblAverage / chart1.Series[chart1.Series.Count - 1].Points.Count;
                             if (dblAverage != 0)
                             {
-                                Num = (dblMaxValue - dblMinValue) / (dblMaxValue + dblMinValue);
+                                dblStability = (dblMaxValue - dblMinValue) / (dblMaxValue + dblMinValue);
                             }
 
                             // Output 14 fills the A rows; any other output fills the B rows.
@@ -3551,7 +3551,7 @@ namespace _IXTEVEL
                                 GrdStability.Rows[1].Cells[1].Value = dblMinValue.ToString("0.000");
                                 GrdStability.Rows[2].Cells[1].Value = dblAverage.ToString("0.000");
                                 GrdStability.Rows[3].Cells[1].Value = CurrData.ToString("0.000");
-                                GrdStability.Rows[4].Cells[1].Value = Num.ToString("0.000%");
+                                GrdStability.Rows[4].Cells[1].Value = dblStability.ToString("0.000%");
                             }
                             else
                             {
@@ -3559,7 +3559,7 @@ namespace _IXTEVEL
                                 GrdStability.Rows[6].Cells[1].Value = dblMinValue.ToString("0.000");
                                 GrdStability.Rows[7].Cells[1].Value = dblAverage.ToString("0.000");
                                 GrdStability.Rows[8].Cells[1].Value = CurrData.ToString("0.000");
-                                GrdStability.Rows[9].Cells[1].Value = Num.ToString("0.000%");
+                                GrdStability.Rows[9].Cells[1].Value = dblStability.ToString("0.000%");
                             }
                             m++;
                             break;
