@@ -490,48 +490,46 @@ namespace _IXTEVEL
                 int Cnt;
                 int ii;
 
-                short DisplayMode = 0;
+                short ShrResult = 0;
                 short VoltValid = 0;
 
-                long rnd_num0 = 0;
-                long rnd_num1 = 0;
+                long ReadChlA = 0;
+                long ReadChlB = 0;
                 long uCoef = 0;
                 long iCoef = 0;
 
-                double TotalPoint = 0;
+                double CurrData = 0;
                 double Temp = 0;
 
                 // The unit factors multiply readings into the chosen unit, for example 1000 for
                 // "mV". With the combos disabled and nothing selected, both stay 0. Collectors 0
                 // and 1 never use them.
-                string strU = CboVoltUnit.Text;
-                switch (strU)
+                switch (CboVoltUnit.Text)
                 {
                     case "V":
                         uCoef = 1;
                         break;
                     case "mV":
-                        uCoef = Convert.ToInt64(Math.Pow((double)10, 3));
+                        uCoef = Convert.ToInt64(Math.Pow(10, 3));
                         break;
                     case "uV":
-                        uCoef = Convert.ToInt64(Math.Pow((double)10, 6));
+                        uCoef = Convert.ToInt64(Math.Pow(10, 6));
                         break;
                 }
 
-                string strI = CboCurrUnit.Text;
-                switch (strI)
+                switch (CboCurrUnit.Text)
                 {
                     case "A":
                         iCoef = 1;
                         break;
                     case "mA":
-                        iCoef = Convert.ToInt64(Math.Pow((double)10, 3));
+                        iCoef = Convert.ToInt64(Math.Pow(10, 3));
                         break;
                     case "uA":
-                        iCoef = Convert.ToInt64(Math.Pow((double)10, 6));
+                        iCoef = Convert.ToInt64(Math.Pow(10, 6));
                         break;
                     case "nA":
-                        iCoef = Convert.ToInt64(Math.Pow((double)10, 9));
+                        iCoef = Convert.ToInt64(Math.Pow(10, 9));
                         break;
                 }
 
@@ -708,9 +706,9 @@ namespace _IXTEVEL
                 {
                     // A return value of -1 ends the scan at once, halting IDA4 sampling.
                     // TxtCaliWavelen is then left unchanged.
-                    DisplayMode = frmMain.frm7IMS.IMSU.RunToWaveLen(WaveLenAry[ii]);
+                    ShrResult = frmMain.frm7IMS.IMSU.RunToWaveLen(WaveLenAry[ii]);
 
-                    if (DisplayMode == -1)
+                    if (ShrResult == -1)
                     {
                         if (frmMain.ShrDataCollector == 4)
                         {
@@ -733,7 +731,7 @@ namespace _IXTEVEL
                     {
                         case 0:
                         case 1:
-                            frmMain.frm7IDA1.IDAU1.Sampling(ref rnd_num0, ref rnd_num1);
+                            frmMain.frm7IDA1.IDAU1.Sampling(ref ReadChlA, ref ReadChlB);
 
                             if (frmMain.frm7IDA1.IDAU1.SignalOutput == 0 || frmMain.frm7IDA1.IDAU1.SignalOutput == 1)
                             {
@@ -742,21 +740,21 @@ namespace _IXTEVEL
                                     // The first curve is always Series.Count - 2 and the second is
                                     // Series.Count - 1. With the two designer series, these are
                                     // Series1 and Series2.
-                                    chart1.Series[chart1.Series.Count - 2].Points.AddXY(Math.Round(WaveLenAry[ii], 2), Val(rnd_num0));
-                                    TotalPoint = rnd_num0;
+                                    chart1.Series[chart1.Series.Count - 2].Points.AddXY(Math.Round(WaveLenAry[ii], 2), Val(ReadChlA));
+                                    CurrData = ReadChlA;
                                 }
                                 else
                                 {
-                                    chart1.Series[chart1.Series.Count - 2].Points.AddXY(Math.Round(WaveLenAry[ii], 2), Val(rnd_num1));
-                                    TotalPoint = rnd_num1;
+                                    chart1.Series[chart1.Series.Count - 2].Points.AddXY(Math.Round(WaveLenAry[ii], 2), Val(ReadChlB));
+                                    CurrData = ReadChlB;
                                 }
                             }
                             else
                             {
-                                chart1.Series[chart1.Series.Count - 2].Points.AddXY(Math.Round(WaveLenAry[ii], 2), Val(rnd_num0));
-                                TotalPoint = rnd_num0;
+                                chart1.Series[chart1.Series.Count - 2].Points.AddXY(Math.Round(WaveLenAry[ii], 2), Val(ReadChlA));
+                                CurrData = ReadChlA;
 
-                                chart1.Series[chart1.Series.Count - 1].Points.AddXY(Math.Round(WaveLenAry[ii], 2), Val(rnd_num1));
+                                chart1.Series[chart1.Series.Count - 1].Points.AddXY(Math.Round(WaveLenAry[ii], 2), Val(ReadChlB));
                             }
 
                             if (GrdData.Rows.Count <= ii)
@@ -767,13 +765,13 @@ namespace _IXTEVEL
                             // The last two grid columns hold wavelength and value. With the
                             // designer's three columns, these are columns 1 and 2.
                             GrdData.Rows[ii].Cells[GrdData.ColumnCount - 2].Value = Math.Round(WaveLenAry[ii], 2).ToString();
-                            GrdData.Rows[ii].Cells[GrdData.ColumnCount - 1].Value = TotalPoint.ToString();
+                            GrdData.Rows[ii].Cells[GrdData.ColumnCount - 1].Value = CurrData.ToString();
 
                             // MaxdipE starts at 0, so only a positive reading can set the peak. If
                             // no reading is above 0, the reported wavelength stays 0.
-                            if (MaxdipE < TotalPoint)
+                            if (MaxdipE < CurrData)
                             {
-                                MaxdipE = TotalPoint;
+                                MaxdipE = CurrData;
                                 MaxdipW = WaveLenAry[ii];
                             }
                             break;
@@ -910,14 +908,14 @@ namespace _IXTEVEL
         /// Locks or unlocks the scan inputs and the calibration buttons. Stop, open and save stay
         /// clickable. Open and save guard themselves through BlnIMSStopCommand.
         /// </summary>
-        private void RunningLimit(bool iEnabled)
+        private void RunningLimit(bool bEnabled)
         {
-            TolStart.Enabled = iEnabled;
-            GrdScan.Enabled = iEnabled;
-            TxtCurrWavelen.Enabled = iEnabled;
-            TxtCaliWavelen.Enabled = iEnabled;
-            TolCalibration.Enabled = iEnabled;
-            TolSaveCali.Enabled = iEnabled;
+            TolStart.Enabled = bEnabled;
+            GrdScan.Enabled = bEnabled;
+            TxtCurrWavelen.Enabled = bEnabled;
+            TxtCaliWavelen.Enabled = bEnabled;
+            TolCalibration.Enabled = bEnabled;
+            TolSaveCali.Enabled = bEnabled;
         }
 
         /// <summary>
@@ -1159,12 +1157,12 @@ namespace _IXTEVEL
             {
                 ChartArea CArea = chart1.ChartAreas[0];
 
-                double MaxPosiX = CArea.AxisX.PixelPositionToValue(e.X);
-                double MaxPosiY = CArea.AxisY.PixelPositionToValue(e.Y);
-                double MaxPosiY2 = CArea.AxisY2.PixelPositionToValue(e.Y);
+                double DblX = CArea.AxisX.PixelPositionToValue(e.X);
+                double DblY = CArea.AxisY.PixelPositionToValue(e.Y);
+                double DblY2 = CArea.AxisY2.PixelPositionToValue(e.Y);
 
-                chart1.ChartAreas[0].CursorX.SetCursorPosition(MaxPosiX);
-                chart1.ChartAreas[0].CursorY.SetCursorPosition(MaxPosiY);
+                chart1.ChartAreas[0].CursorX.SetCursorPosition(DblX);
+                chart1.ChartAreas[0].CursorY.SetCursorPosition(DblY);
 
                 HitTestResult HitResult = new HitTestResult();
                 HitResult = chart1.HitTest(e.X, e.Y);
@@ -1173,22 +1171,22 @@ namespace _IXTEVEL
                 {
                     if (frmMain.ShrLanguage == 0)
                     {
-                        LblCurrPosi.Text = "X轴= " + MaxPosiX.ToString("0.##") + "，Y轴= " + MaxPosiY.ToString("0.##");
+                        LblCurrPosi.Text = "X轴= " + DblX.ToString("0.##") + "，Y轴= " + DblY.ToString("0.##");
                     }
                     else
                     {
-                        LblCurrPosi.Text = "X axis= " + MaxPosiX.ToString("0.##") + "，Y axis= " + MaxPosiY.ToString("0.##");
+                        LblCurrPosi.Text = "X axis= " + DblX.ToString("0.##") + "，Y axis= " + DblY.ToString("0.##");
                     }
                 }
                 else
                 {
                     if (frmMain.ShrLanguage == 0)
                     {
-                        LblCurrPosi.Text = "X轴= " + MaxPosiX.ToString("0.##") + "，Y轴= " + MaxPosiY.ToString("0.##");
+                        LblCurrPosi.Text = "X轴= " + DblX.ToString("0.##") + "，Y轴= " + DblY.ToString("0.##");
                     }
                     else
                     {
-                        LblCurrPosi.Text = "X axis= " + MaxPosiX.ToString("0.##") + "，Y axis= " + MaxPosiY.ToString("0.##");
+                        LblCurrPosi.Text = "X axis= " + DblX.ToString("0.##") + "，Y axis= " + DblY.ToString("0.##");
                     }
                 }
             }
@@ -1274,42 +1272,40 @@ namespace _IXTEVEL
             string strLine;
             string[] TempA;
 
-            double ia = 0.0;
-            double idb;
+            double dX = 0.0;
+            double dY;
 
             long uCoef = 0;
             long iCoef = 0;
 
             try
             {
-                string strU = CboVoltUnit.Text;
-                switch (strU)
+                switch (CboVoltUnit.Text)
                 {
                     case "V":
                         uCoef = 1;
                         break;
                     case "mV":
-                        uCoef = Convert.ToInt64(Math.Pow((double)10, 3));
+                        uCoef = Convert.ToInt64(Math.Pow(10, 3));
                         break;
                     case "uV":
-                        uCoef = Convert.ToInt64(Math.Pow((double)10, 6));
+                        uCoef = Convert.ToInt64(Math.Pow(10, 6));
                         break;
                 }
 
-                string strI = CboCurrUnit.Text;
-                switch (strI)
+                switch (CboCurrUnit.Text)
                 {
                     case "A":
                         iCoef = 1;
                         break;
                     case "mA":
-                        iCoef = Convert.ToInt64(Math.Pow((double)10, 3));
+                        iCoef = Convert.ToInt64(Math.Pow(10, 3));
                         break;
                     case "uA":
-                        iCoef = Convert.ToInt64(Math.Pow((double)10, 6));
+                        iCoef = Convert.ToInt64(Math.Pow(10, 6));
                         break;
                     case "nA":
-                        iCoef = Convert.ToInt64(Math.Pow((double)10, 9));
+                        iCoef = Convert.ToInt64(Math.Pow(10, 9));
                         break;
                 }
 
@@ -1412,12 +1408,12 @@ namespace _IXTEVEL
                             // Y.
                             if (ii % 2 != 0)
                             {
-                                ia = Convert.ToDouble(TempA[ii - 1]);
+                                dX = Convert.ToDouble(TempA[ii - 1]);
                             }
                             else
                             {
-                                idb = Convert.ToDouble(TempA[ii - 1]);
-                                chart1.Series[0].Points.AddXY(ia, idb);
+                                dY = Convert.ToDouble(TempA[ii - 1]);
+                                chart1.Series[0].Points.AddXY(dX, dY);
                             }
                         }
                     }
