@@ -55,7 +55,7 @@ namespace _IXTEVEL
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.TolZoomOut = new System.Windows.Forms.ToolStripButton();
             this.TolAuto = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
             this.TolAboutUs = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
             this.LblVoltage = new System.Windows.Forms.ToolStripLabel();
@@ -150,7 +150,7 @@ namespace _IXTEVEL
             this.toolStripSeparator5,
             this.TolZoomOut,
             this.TolAuto,
-            this.toolStripButton1,
+            this.toolStripSeparator9,
             this.TolAboutUs,
             this.toolStripSeparator7,
             this.LblVoltage,
@@ -278,11 +278,11 @@ namespace _IXTEVEL
             this.TolAuto.Text = "自动显示";
             this.TolAuto.Click += new System.EventHandler(this.TolAuto_Click);
             // 
-            // toolStripButton1
+            // toolStripSeparator9
             // 
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(6, 40);
-            this.toolStripButton1.Visible = false;
+            this.toolStripSeparator9.Name = "toolStripSeparator9";
+            this.toolStripSeparator9.Size = new System.Drawing.Size(6, 40);
+            this.toolStripSeparator9.Visible = false;
             // 
             // TolAboutUs
             // 
@@ -1123,7 +1123,7 @@ namespace _IXTEVEL
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
         private System.Windows.Forms.ToolStripButton Tol7IMS;
         private System.Windows.Forms.ToolStripButton TolAboutUs;
-        private System.Windows.Forms.ToolStripSeparator toolStripButton1;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
         private System.Windows.Forms.ToolStripButton TolZoomOut;
         private System.Windows.Forms.ToolStripButton TolAuto;
     }
