@@ -203,12 +203,12 @@ namespace IMSUs
             return RunToWaveLen(0);
         }
         /// <summary>
-        /// The zero order reads dWaveLen on the current scale: the calibration value grows by it.
+        /// The zero order reads fWaveLen on the current scale: the calibration value grows by it.
         /// </summary>
-        public short SetStartWaveLen(float dWaveLen)
+        public short SetStartWaveLen(float fWaveLen)
         {
             // 四舍五入去掉float转double带来的尾数
-            return WriteCalibration(LngZeroOffset, Math.Round(DblStartWaveLen + dWaveLen, 4));
+            return WriteCalibration(LngZeroOffset, Math.Round(DblStartWaveLen + fWaveLen, 4));
         }
         /// <summary>
         /// Moves the zero offset by lSteps and takes the calibration value into it, which is then
