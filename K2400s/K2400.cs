@@ -117,7 +117,7 @@ namespace K2400s
         public void ConnectPort(short sPort)
         {
             short state = 0;
-            string StrLongRecieve = "";     //长响应状态时的某间变量
+            string StrLongRecieve = "";     //长响应状态时的中间变量
             try
             {
                 if (K2400Port.IsOpen)
@@ -862,7 +862,7 @@ namespace K2400s
             // BlnOutputStatus holds the last state requested through OutputControl, not a value
             // read back from the instrument. If it was on before the switch, output is turned on
             // again afterwards.
-            bool outputonoroff = BlnOutputStatus;//记录下现在源的输出能睥
+            bool outputonoroff = BlnOutputStatus;//记录下现在源的输出使能
             if (RadVoltageSource.Checked)
                 SetSignalSource(0);
             else if (RadCurrentSource.Checked)
