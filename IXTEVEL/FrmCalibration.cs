@@ -1164,8 +1164,7 @@ namespace _IXTEVEL
                 chart1.ChartAreas[0].CursorX.SetCursorPosition(DblX);
                 chart1.ChartAreas[0].CursorY.SetCursorPosition(DblY);
 
-                HitTestResult HitResult = new HitTestResult();
-                HitResult = chart1.HitTest(e.X, e.Y);
+                HitTestResult HitResult = chart1.HitTest(e.X, e.Y);
 
                 if (HitResult.Series != null)
                 {
