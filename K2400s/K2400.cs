@@ -116,7 +116,6 @@ namespace K2400s
         #region 控件连接断开处理
         public void ConnectPort(short sPort)
         {
-            short state = 0;
             string StrLongRecieve = "";     //长响应状态时的中间变量
             try
             {
@@ -138,7 +137,6 @@ namespace K2400s
                 // A threshold of 1 raises DataReceived for any incoming data, so replies arrive in
                 // pieces that the handler joins.
                 K2400Port.ReceivedBytesThreshold = 1;	//引发接收中断前读入的字符数
-                state++;
                 // The handler is attached before Open so that the identification reply is caught
                 // from its first byte.
                 K2400Port.DataReceived += new SerialDataReceivedEventHandler(K2400Port_DataReceived);
@@ -772,8 +770,7 @@ namespace K2400s
             // BlnReadCom set.
             try
             {
-                string sReceived = "";
-                sReceived = K2400Port.ReadExisting();
+                string sReceived = K2400Port.ReadExisting();
                 if (sReceived != "")
                     StrReceiver += sReceived;
 
