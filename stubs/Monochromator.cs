@@ -30,6 +30,7 @@ namespace Stubs
         private long To = TrueZero + 50000;
         private long MoveStart;
         private long MoveTime;
+        private bool Moving;
         private short Speed = 5;
         // As shipped, uncalibrated: the zero order shows at +3.00 nm.
         private long ZeroOffset = TrueZero - 300;
@@ -52,7 +53,7 @@ namespace Stubs
                     case "ID?":
                         return "7IMS,IMS300,21,7\r";
                     case "POS?":
-                        return position + "," + (Clock.ElapsedMilliseconds - MoveStart < MoveTime ? "1" : "0") + "\r";
+                        return position + "," + (Moving ? "1" : "0") + "\r";
                     case "MOV":
                         long target = long.Parse(part[1], inv);
                         if (target < 0 || target > MaxPosition)
@@ -103,12 +104,14 @@ namespace Stubs
 
         /// <summary>
         /// The step position now, part way along a running move, and the true wavelength it passes
-        /// put on the bench.
+        /// put on the bench. Whether the motor still runs is read from the same instant, so a
+        /// position part way along never comes with a stopped motor.
         /// </summary>
         private long Position()
         {
             long elapsed = Clock.ElapsedMilliseconds - MoveStart;
-            long position = elapsed >= MoveTime ? To : From + (To - From) * elapsed / MoveTime;
+            Moving = elapsed < MoveTime;
+            long position = Moving ? From + (To - From) * elapsed / MoveTime : To;
             Bench.Wavelength = (position - TrueZero) * TrueStep;
             return position;
         }
